@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using ntClass.Extensions;
-using NtClass.Controls.ntGrid;
+using NtClass.Controls;
 
 namespace FennoTra.Class {
     /// <summary>

@@ -8,6 +8,7 @@ using NtClass.Code;
 using NtClass.Conversoes;
 using System.Linq;
 using System;
+using daoVendas = FennoTra.Class.DAL.daoVendas;
 
 namespace FennoTra.Class
 {

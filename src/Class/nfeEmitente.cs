@@ -1,6 +1,5 @@
 using FennoTra;
 using FennoTra.Class.DAL;
-using FennoTra.Funcoes;
 using ntClass.Code;
 using ntClass.Extensions;
 using ntClass.Forms;

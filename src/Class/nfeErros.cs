@@ -1,7 +1,7 @@
 using System.Linq;
 using ntClass.Extensions;
 using NtClass.Code;
-using NtClass.Controls.ntGrid;
+using NtClass.Controls;
 
 namespace FennoTra.Class {
     /// <summary>

@@ -9,12 +9,11 @@ using JetLojaDAL.FiscalParametro;
 using FennoTra.Class.DAL;
 using NtClass;
 using NtClass.Code;
-using NtClass.Controls.ntGrid;
+using NtClass.Controls;
 using ntClass.Forms;
 using JetLojaDAL.Orcamento;
 using NtClass.Controls.ntInput;
 using ntClass.Extensions;
-using JetLojaDAL.ParametrosSQL;
 using NtClass.Controls.ntPanel;
 using JetLojaDAL;
 using static JetLojaDAL.Orcamento.BaseOrcamento;
@@ -857,7 +856,7 @@ namespace FennoTra.Class
                 // share, then to an even split.
                 if (tTotal > 0) percInc = i.total.Value / tTotal;
                 else if (tQtd > 0) percInc = i.qtdComercial.Value / tQtd;
-                else if (tI > 0) percInc = 1 / tI;
+                else if (tI > 0) percInc = 1m / tI;
 
                 // Each share is rounded to 2 places, so the sum of shares can miss the total by a
                 // few cents; the loop keeps the leftover in tDesconto.
@@ -895,7 +894,7 @@ namespace FennoTra.Class
                 // then an even split.
                 if (tTotal > 0) percInc = i.total.Value / tTotal;
                 else if (tQtd > 0) percInc = i.qtdComercial.Value / tQtd;
-                else if (tI > 0) percInc = 1 / tI;
+                else if (tI > 0) percInc = 1m / tI;
 
                 var nValorRateio = decimal.Round(Transporte.ValorFrete.Value * percInc, 2);
                 // When the share is unchanged, setting it again may not notify the item, so the
@@ -931,7 +930,7 @@ namespace FennoTra.Class
                 // Same weighting as the discount and freight splits.
                 if (tTotal > 0) percInc = i.total.Value / tTotal;
                 else if (tQtd > 0) percInc = i.qtdComercial.Value / tQtd;
-                else if (tI > 0) percInc = 1 / tI;
+                else if (tI > 0) percInc = 1m / tI;
 
                 var nValorRateio = decimal.Round(Transporte.Seguro.Value * percInc, 2);
                 i.seguroRateio.Value = nValorRateio;
@@ -962,7 +961,7 @@ namespace FennoTra.Class
                 // Same weighting as the other splits.
                 if (tTotal > 0) percInc = i.total.Value / tTotal;
                 else if (tQtd > 0) percInc = i.qtdComercial.Value / tQtd;
-                else if (tI > 0) percInc = 1 / tI;
+                else if (tI > 0) percInc = 1m / tI;
 
                 var nValorRateio = decimal.Round(Transporte.Despesas.Value * percInc, 2);
                 i.outrasDespesasRateio.Value = nValorRateio;

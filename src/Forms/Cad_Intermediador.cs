@@ -115,6 +115,10 @@ namespace FennoTra.Forms
             }
             if (this.intermediador == null) return;
             if (!ntClass.Forms.Message_Box.SN("Deseja excluir este intermediador ?", "Excluir Intermediador", MessageBoxDefaultButton.Button2)) return;
+            daoIntermediador.Excluir(this.intermediador.Id_Intermed);
+            this.intermediador = null;
+            AtualizarTela();
+            this.ntFrame1.SelectedTab = this.tabPage2;
         }
         private void ntFrame1_Selected(object sender, TabControlEventArgs e)
         {
@@ -146,7 +150,7 @@ namespace FennoTra.Forms
             // A null id means a new record.
             int? id = null;
             if (this.intermediador != null) id = this.intermediador.Id_Intermed;
-            Intermediador rsIntermediador = daoIntermediador.Salvar(id, this.txtNome.Text, this.txtCnpj.Text,this.txtIdentificador.Text);
+            Intermediador rsIntermediador = daoIntermediador.Salvar(id, this.txtNome.Text, this.txtCnpj.Text,this.txtIdentificador.Text, this.chkResponsavelPgto.Checked);
             // On failure the form stays in edit mode, so the typed values are kept.
             if (rsIntermediador == null)
             {

@@ -9,7 +9,7 @@ using NtClass.Code;
 using NtClass.Controls.ntDataGridBar;
 using System.Windows.Forms;
 using NtClass.Enuns;
-using NtClass.Controls.ntGrid;
+using NtClass.Controls;
 using JetLojaDAL;
 using JetLojaDAL.DAL;
 

@@ -1,5 +1,3 @@
-using FennoTra.Class.ADO.SEFAZ;
-using FennoTra.Class.ADO.SEFAZNFSE;
 using System;
 
 namespace FennoTra.Class.DAL

@@ -1,0 +1,7 @@
+namespace JetLojaDAL.Orcamento
+{
+    // placeholder, completed by the quote work
+    public class BaseOrcamento
+    {
+    }
+}

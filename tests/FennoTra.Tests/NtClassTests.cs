@@ -1,0 +1,147 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using NtClass.Code;
+using NtClass.Controls;
+using ntClass.Code;
+using ntClass.Extensions;
+using Xunit;
+
+namespace FennoTra.Tests
+{
+    /// <summary>
+    /// The helpers of NtClass that the invoice rules rest on.
+    /// </summary>
+    public class NtClassTests
+    {
+        [Theory]
+        [InlineData("123.456.789-09", ".,-/\\ ", "", "12345678909")]
+        [InlineData(" ISENTO ", " .-ISENTOA", "", "")]
+        [InlineData("11 9999-0000x", "(+)0123-456789 .", "", "x")]
+        [InlineData("abcab", "ab", "x", "xcx")]
+        [InlineData(null, "a", "", "")]
+        public void ChrTran_troca_ou_apaga_cada_caractere_do_conjunto(string origem, string de, string para, string esperado)
+        {
+            Assert.Equal(esperado, origem.ChrTran(de, para));
+        }
+
+        [Theory]
+        [InlineData("<xP>1</xP> <xP>22</xP>", "<xP>", "</xP>", 1, false, "1")]
+        [InlineData("<xP>1</xP> <xP>22</xP>", "<xP>", "</xP>", 2, false, "22")]
+        [InlineData("obs <nI>7</nI> fim", "<nI>", "</nI>", 1, true, "<nI>7</nI>")]
+        [InlineData("a;<infAuto:texto:infAuto>", ";<infAuto:", ":infAuto>", 1, true, ";<infAuto:texto:infAuto>")]
+        [InlineData("<xP>1</xP>", "<xP>", "</xP>", 2, false, "")]
+        [InlineData("<xP>1", "<xP>", "</xP>", 1, false, "")]
+        [InlineData("sem marcas", "<nI>", "</nI>", 1, true, "")]
+        [InlineData("[chnfe:1]", "[CHNFE:", "]", 1, false, "")]
+        [InlineData(null, "<xP>", "</xP>", 1, false, "")]
+        public void StrExtract_devolve_o_texto_entre_delimitadores(string origem, string inicio, string fim, int ocorrencia, bool incluir, string esperado)
+        {
+            Assert.Equal(esperado, Util.StrExtract(origem, inicio, fim, ocorrencia, false, incluir));
+        }
+
+        [Fact]
+        public void StrExtract_com_tres_argumentos_deixa_os_delimitadores_de_fora()
+        {
+            Assert.Equal("livre", Util.StrExtract("x<ID>livre</ID>y", "<ID>", "</ID>"));
+        }
+
+        [Theory]
+        [InlineData("52998224725", true)]
+        [InlineData("52998224724", false)]
+        [InlineData("52998224715", false)]
+        [InlineData("5299822472", false)]
+        [InlineData("529982247250", false)]
+        [InlineData("11111111111", false)]
+        [InlineData("", false)]
+        [InlineData(null, false)]
+        public void IsCpf_confere_os_digitos(string cpf, bool valido)
+        {
+            Assert.Equal(valido, Validacao.IsCpf(cpf));
+        }
+
+        [Theory]
+        [InlineData("11222333000181", true)]
+        [InlineData("12ABC34501DE35", true)]
+        [InlineData("11222333000182", false)]
+        [InlineData("11222333000191", false)]
+        [InlineData("1122233300018", false)]
+        [InlineData("112223330001811", false)]
+        [InlineData("00000000000000", false)]
+        [InlineData(null, false)]
+        public void IsCnpj_confere_os_digitos(string cnpj, bool valido)
+        {
+            Assert.Equal(valido, Validacao.IsCnpj(cnpj));
+        }
+
+        [Theory]
+        // Example of the NF-e taxpayer manual: weighted sum 644, digit 11 - 644 % 11 = 5.
+        [InlineData("52060433009911002506550120000007800267301615")]
+        // Weighted sum 462, remainder 0: the digit is 0.
+        [InlineData("35240111222333000181550010000001231123456780")]
+        public void Modulo11_da_o_digito_da_chave_de_acesso(string chave)
+        {
+            Assert.Equal(chave.Substring(43, 1), DigitoModulos.Modulo11(chave.Substring(0, 43)));
+        }
+
+        [Theory]
+        [InlineData(104, true)]
+        [InlineData(105, true)]
+        [InlineData(100, false)]
+        public void InList_de_int(int valor, bool esperado)
+        {
+            Assert.Equal(esperado, valor.InList(103, 104, 105));
+        }
+
+        [Theory]
+        [InlineData("5102", true)]
+        [InlineData("5.102", false)]
+        [InlineData("51020", false)]
+        [InlineData(null, false)]
+        [InlineData("ab", false)]
+        public void InList_de_string_e_exato(string valor, bool esperado)
+        {
+            Assert.Equal(esperado, valor.InList("5102", "6102", "AB"));
+        }
+
+        [Theory]
+        [InlineData("", null)]
+        [InlineData(null, null)]
+        [InlineData(" ", " ")]
+        [InlineData("x", "x")]
+        public void NullIfEmpty(string valor, string esperado)
+        {
+            Assert.Equal(esperado, valor.NullIfEmpty());
+        }
+
+        public class Parcela
+        {
+            public string Numero { get; set; }
+            public int Dia { get; set; }
+        }
+
+        [Theory]
+        [InlineData(ListSortDirection.Ascending, "b,c,a,d")]
+        [InlineData(ListSortDirection.Descending, "d,a,b,c")]
+        public void Sort_ordena_a_propria_lista_e_avisa_com_Reset(ListSortDirection direcao, string esperado)
+        {
+            var lista = new List<Parcela>
+            {
+                new Parcela { Numero = "a", Dia = 20 },
+                new Parcela { Numero = "b", Dia = 5 },
+                new Parcela { Numero = "c", Dia = 5 },
+                new Parcela { Numero = "d", Dia = 31 },
+            };
+            var ordenavel = new SortableBindingList<Parcela>(lista);
+            var avisos = new List<ListChangedType>();
+            ordenavel.ListChanged += (s, e) => avisos.Add(e.ListChangedType);
+
+            ordenavel.Sort("Dia", direcao);
+
+            // Equal days keep their order; the wrapped list itself is reordered.
+            Assert.Equal(esperado, string.Join(",", ordenavel.Select(p => p.Numero)));
+            Assert.Equal(esperado, string.Join(",", lista.Select(p => p.Numero)));
+            Assert.Equal(ListChangedType.Reset, Assert.Single(avisos));
+        }
+    }
+}
