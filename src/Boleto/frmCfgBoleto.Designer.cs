@@ -91,6 +91,8 @@ namespace FennoTra.Boleto
             this.cmdNew = new NtClass.Controls.ntButton();
             this.cmdEdit = new NtClass.Controls.ntButton();
             this.cmdDelete = new NtClass.Controls.ntButton();
+            this.cmdSave = new NtClass.Controls.ntButton();
+            this.cmdUndo = new NtClass.Controls.ntButton();
             this.ntGrid1 = new NtClass.Controls.ntGrid();
             this.ntFrame1.SuspendLayout();
             this.tabPage1.SuspendLayout();
@@ -950,6 +952,26 @@ namespace FennoTra.Boleto
             this.cmdDelete.UseVisualStyleBackColor = true;
             this.cmdDelete.Click += new System.EventHandler(this.CmdDelete_Click);
             // 
+            // cmdSave
+            // 
+            this.cmdSave.Image = global::FennoTra.Properties.Resources.SAVE;
+            this.cmdSave.Location = new System.Drawing.Point(138, 4);
+            this.cmdSave.Name = "cmdSave";
+            this.cmdSave.Size = new System.Drawing.Size(25, 25);
+            this.cmdSave.TabIndex = 4;
+            this.cmdSave.UseVisualStyleBackColor = true;
+            this.cmdSave.Click += new System.EventHandler(this.CmdSave_Click);
+            // 
+            // cmdUndo
+            // 
+            this.cmdUndo.Image = global::FennoTra.Properties.Resources.UNDO;
+            this.cmdUndo.Location = new System.Drawing.Point(179, 4);
+            this.cmdUndo.Name = "cmdUndo";
+            this.cmdUndo.Size = new System.Drawing.Size(25, 25);
+            this.cmdUndo.TabIndex = 5;
+            this.cmdUndo.UseVisualStyleBackColor = true;
+            this.cmdUndo.Click += new System.EventHandler(this.CmdUndo_Click);
+            // 
             // ntGrid1
             // 
             this.ntGrid1.AllowUserToAddRows = false;
@@ -970,12 +992,15 @@ namespace FennoTra.Boleto
             this.ntGrid1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.ntGrid1.Size = new System.Drawing.Size(654, 364);
             this.ntGrid1.TabIndex = 0;
+            this.ntGrid1.SelectionChanged += new System.EventHandler(this.NtGrid1_SelectionChanged);
             // 
             // frmCfgBoleto
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(698, 498);
+            this.Controls.Add(this.cmdUndo);
+            this.Controls.Add(this.cmdSave);
             this.Controls.Add(this.cmdDelete);
             this.Controls.Add(this.cmdEdit);
             this.Controls.Add(this.cmdNew);
@@ -1066,6 +1091,8 @@ namespace FennoTra.Boleto
         private NtClass.Controls.ntButton cmdNew;
         private NtClass.Controls.ntButton cmdEdit;
         private NtClass.Controls.ntButton cmdDelete;
+        private NtClass.Controls.ntButton cmdSave;
+        private NtClass.Controls.ntButton cmdUndo;
         private NtClass.Controls.ntGrid ntGrid1;
     }
 }

@@ -43,13 +43,16 @@ namespace FennoTra.Boleto
                 List<BoletoCFG> LstBoletoCFG = ent.BoletoCFG.ToList();
                 foreach (BoletoCFG item in LstBoletoCFG)
                 {
-                    clBoletoCFG car = clBoletoCFG.LoadCfgJSON(item.banco
+                    clBoletoCFG car = clBoletoCFG.LoadCfgJSON(item.id_BoletoCFG
                         , item.DescricaoCFG, item.pastaArqRemessa, item.pastaArqRetorno
                         , item.banco, item.agencia, item.agenciaDV, item.conta, item.contaDV
                         , item.carteira, item.carteiraTipo, item.CnabTipo, item.CfgDetalhada);
                     ListaBoletosCFG.Add(car);
                 }
             }
+            ntGrid1.DataSourceSortable<clBoletoCFG>(ListaBoletosCFG);
+            cmdSave.Enabled = EditMode;
+            cmdUndo.Enabled = EditMode;
             cmdNew.Enabled = !EditMode;
             // An Id_Boleto of 0 means a config that has never been saved, so Edit and Delete stay
             // disabled until a stored one is loaded.
@@ -185,17 +188,107 @@ namespace FennoTra.Boleto
                 // The lookup is by the current config's Id_Boleto. With a new, unsaved config (Id
                 // 0), FirstOrDefault gives null when no row has that id.
                 BoletoCFG localizar = ent.BoletoCFG.Where(b => b.id_BoletoCFG == cfgBoleto.Id_Boleto).FirstOrDefault();
+                if (localizar != null)
+                {
+                    ent.BoletoCFG.Remove(localizar);
+                    ent.SaveChanges();
+                }
                 ListaBoletosCFG.Clear();
                 List<BoletoCFG> LstBoletoCFG = ent.BoletoCFG.ToList();
                 foreach (BoletoCFG item in LstBoletoCFG)
                 {
-                    clBoletoCFG car = clBoletoCFG.LoadCfgJSON(item.banco
+                    clBoletoCFG car = clBoletoCFG.LoadCfgJSON(item.id_BoletoCFG
                         , item.DescricaoCFG, item.pastaArqRemessa, item.pastaArqRetorno
                         , item.banco, item.agencia, item.agenciaDV, item.conta, item.contaDV
                         , item.carteira, item.carteiraTipo, item.CnabTipo, item.CfgDetalhada);
                     ListaBoletosCFG.Add(car);
                 }
             }
+            cfgBoleto = new clBoletoCFG();
+            AtualizarTela();
+        }
+
+        /// <summary>
+        /// Writes the fields back into the config and its BoletoCFG row (a new row for Id 0); the
+        /// detail fields go into CfgDetalhada as JSON.
+        /// </summary>
+        private void CmdSave_Click(object sender, EventArgs e)
+        {
+            cfgBoleto.CnabTipo = Convert.ToInt32(cmbCNAB.SelectedItem);
+            cfgBoleto.DescricaoCFG = txtDescricao.Text;
+            cfgBoleto.Banco = (int)txtBanco.getValor();
+            cfgBoleto.Agencia = txtAgencia.Text;
+            cfgBoleto.AgenciaDV = txtAgenciaDV.Text;
+            cfgBoleto.Conta = txtConta.Text;
+            cfgBoleto.ContaDV = txtContaDV.Text;
+            cfgBoleto.Cedente = txtCedente.Text;
+            cfgBoleto.CedenteDV = txtCedenteDV.Text;
+            cfgBoleto.Carteira = txtCarteira.Text;
+            cfgBoleto.CarteiraTipo = Convert.ToInt32(cmbCarteiraTipo.SelectedItem);
+            cfgBoleto.CarteiraVariacao = txtCarteiraVariacao.Text;
+            cfgBoleto.TipoCadastramento = Convert.ToInt32(cmbCadastro.SelectedItem);
+            cfgBoleto.TipoImpressao = Convert.ToInt32(cmbImpressao.SelectedItem);
+            cfgBoleto.TipoDocumento = Convert.ToInt32(cmbDocumento.SelectedItem);
+            cfgBoleto.CodigoTransmissao = txtCodigoTransmissao.Text;
+            cfgBoleto.Observacoes = txtObs.Text;
+            cfgBoleto.Aceite = txtAceite.Text;
+            cfgBoleto.EspecieDocumento = Convert.ToInt32(cmbEspecie.SelectedItem);
+            cfgBoleto.DescontoDias = (int)txtDescontoDias.getValor();
+            cfgBoleto.DescontoPorcentagem = txtDescontoPorcentagem.getValor();
+            cfgBoleto.MultaDias = (int)txtMultaDias.getValor();
+            cfgBoleto.MultaPorcentagem = txtMultaPorcentagem.getValor();
+            cfgBoleto.MultaValorFixo = txtMultaValorFixo.getValor();
+            cfgBoleto.JurosDias = (int)txtJurosDias.getValor();
+            cfgBoleto.JurosValorFixo = txtJurosValorFixo.getValor();
+            cfgBoleto.MensagemRemessa = txtMensagemArquivo.Text;
+            cfgBoleto.ProtestoCodigoTipo = int.TryParse(txtProtestoCodigo.Text, out int protesto) ? protesto : 0;
+            cfgBoleto.ProtestoDias = (int)txtProtestoDias.getValor();
+            cfgBoleto.InstrucaoCod1 = txtInstrucaoCod1.Text;
+            cfgBoleto.InstrucaoCod2 = txtInstrucaoCod2.Text;
+            cfgBoleto.BaixaDevolucaoCod = int.TryParse(txtBaixaDevolucaoCod.Text, out int baixa) ? baixa : 0;
+            cfgBoleto.BaixaDevolucaoDias = (int)txtBaixaDevolucaoDias.getValor();
+            using (Entities ent = new Entities())
+            {
+                BoletoCFG registro = ent.BoletoCFG.Where(b => b.id_BoletoCFG == cfgBoleto.Id_Boleto).FirstOrDefault();
+                if (registro == null)
+                {
+                    registro = new BoletoCFG();
+                    ent.BoletoCFG.Add(registro);
+                }
+                registro.DescricaoCFG = cfgBoleto.DescricaoCFG;
+                registro.pastaArqRemessa = cfgBoleto.PastaArqRemessa;
+                registro.pastaArqRetorno = cfgBoleto.PastaArqRetorno;
+                registro.banco = cfgBoleto.Banco;
+                registro.agencia = cfgBoleto.Agencia;
+                registro.agenciaDV = cfgBoleto.AgenciaDV;
+                registro.conta = cfgBoleto.Conta;
+                registro.contaDV = cfgBoleto.ContaDV;
+                registro.carteira = cfgBoleto.Carteira;
+                registro.carteiraTipo = cfgBoleto.CarteiraTipo;
+                registro.CnabTipo = cfgBoleto.CnabTipo;
+                registro.CfgDetalhada = cfgBoleto.ToStringJSON();
+                ent.SaveChanges();
+                cfgBoleto.Id_Boleto = registro.id_BoletoCFG;
+            }
+            EditMode = false;
+            AtualizarTela();
+        }
+
+        private void CmdUndo_Click(object sender, EventArgs e)
+        {
+            EditMode = false;
+            AtualizarTela();
+        }
+
+        /// <summary>
+        /// The row picked on the search tab becomes the config that Edit and Delete act on.
+        /// </summary>
+        private void NtGrid1_SelectionChanged(object sender, EventArgs e)
+        {
+            if (EditMode || ntFrame1.SelectedTab != tabPage2 || ntGrid1.SelectedRows.Count == 0) return;
+            cfgBoleto = (clBoletoCFG)ntGrid1.SelectedRows[0].DataBoundItem;
+            cmdEdit.Enabled = true;
+            cmdDelete.Enabled = true;
         }
         #endregion
     }

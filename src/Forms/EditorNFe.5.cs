@@ -188,7 +188,7 @@ namespace FennoTra.Forms
 
             // One folder per series and number. For example, series 1, number 250 gives
             // C:\NtDir\Nfe\Serie_1\Numero_250\. It is created if missing.
-            var caminho = "C:\\NtDir\\Nfe\\Serie_" + nfeAtual.Serie.Value.ToString() + "\\Numero_" + nfeAtual.Numero.Value.ToString() + "\\";
+            var caminho = ("C:\\NtDir\\Nfe\\Serie_" + nfeAtual.Serie.Value.ToString() + "\\Numero_" + nfeAtual.Numero.Value.ToString() + "\\").Replace('\\', System.IO.Path.DirectorySeparatorChar);
             if (!System.IO.Directory.Exists(caminho))
                 System.IO.Directory.CreateDirectory(caminho);
 
@@ -197,7 +197,7 @@ namespace FennoTra.Forms
             // folder is searched.
             if (Configuracoes.Vinco_Homologacao.Valor)
             {
-                diretorio = "C:\\NtDir\\NFe_Homologacao\\";
+                diretorio = "C:\\NtDir\\NFe_Homologacao\\".Replace('\\', System.IO.Path.DirectorySeparatorChar);
 
             }
             else

@@ -37,6 +37,7 @@ namespace FennoTra.Forms
             this.cmbFiltro = new NtClass.Controls.ntComboBox();
             this.cmdDelete = new NtClass.Controls.ntButton();
             this.importarXMLVendaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.boletosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ntGrid1)).BeginInit();
             this.SuspendLayout();
@@ -57,6 +58,7 @@ namespace FennoTra.Forms
             this.parâmetrosToolStripMenuItem,
             this.CadastroIntermediadorToolStripMenuItem,
             this.importarXMLVendaToolStripMenuItem,
+            this.boletosToolStripMenuItem,
             this.sairToolStripMenuItem});
             this.aplicativoToolStripMenuItem.Name = "aplicativoToolStripMenuItem";
             this.aplicativoToolStripMenuItem.Size = new System.Drawing.Size(72, 20);
@@ -261,6 +263,13 @@ namespace FennoTra.Forms
             this.importarXMLVendaToolStripMenuItem.Text = "Importar XML Venda";
             this.importarXMLVendaToolStripMenuItem.Click += new System.EventHandler(this.importarXMLVendaToolStripMenuItem_Click);
             // 
+            // boletosToolStripMenuItem
+            // 
+            this.boletosToolStripMenuItem.Name = "boletosToolStripMenuItem";
+            this.boletosToolStripMenuItem.Size = new System.Drawing.Size(182, 22);
+            this.boletosToolStripMenuItem.Text = "Configuração de Boletos";
+            this.boletosToolStripMenuItem.Click += new System.EventHandler(this.boletosToolStripMenuItem_Click);
+            // 
             // frmPrincipal
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
@@ -309,5 +318,6 @@ namespace FennoTra.Forms
         private System.Windows.Forms.DataGridViewTextBoxColumn Situacao;
         private System.Windows.Forms.DataGridViewTextBoxColumn ChaveAcesso;
         private System.Windows.Forms.ToolStripMenuItem importarXMLVendaToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem boletosToolStripMenuItem;
     }
 }

@@ -380,6 +380,12 @@ namespace FennoTra.Forms
             frm.ShowDialog();
         }
 
+        private void boletosToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Boleto.frmCfgBoleto frm = new Boleto.frmCfgBoleto();
+            frm.ShowDialog();
+        }
+
         public Preferencias preferencias;
     }
 }
