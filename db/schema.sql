@@ -1,6 +1,7 @@
 -- FennoTra: tabelas do banco da loja (PostgreSQL).
 -- Tabelas e colunas têm exatamente os nomes das classes e propriedades do EF (JetLojaDAL),
--- entre aspas. Valores monetários, quantidades e alíquotas: numeric(15,4). Textos são text, salvo
+-- entre aspas. Valores monetários, quantidades e alíquotas: numeric(15,4), salvo o total da nota
+-- ("TotalLiquido", numeric(15,2), que volta com 2 casas como no SQL Server). Textos são text, salvo
 -- onde o programa limita o tamanho (Obs com 50, IE do transportador com 14).
 
 -- Configurações chave/valor (JetLojaDAL.ParametrosSQL): emitente em "ESTABELECIMENTO.*"
@@ -218,7 +219,7 @@ CREATE TABLE "Vendas" (
     "Despesas"             numeric(15,4) NOT NULL DEFAULT 0,
     "Frete"                numeric(15,4) NOT NULL DEFAULT 0,
     "Seguro"               numeric(15,4) NOT NULL DEFAULT 0,
-    "TotalLiquido"         numeric(15,4),
+    "TotalLiquido"         numeric(15,2),
     "ind_frt"              int,
     "ind_pgto"             int,
     "Emitente"             int NOT NULL DEFAULT 1,      -- tpNF: 0 entrada, 1 saída

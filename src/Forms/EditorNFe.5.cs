@@ -132,8 +132,9 @@ namespace FennoTra.Forms
                 }
             }
             Message_Box.Error("Número de Nota e Série já existe", "Erro", false);
-            // Goes back to the text held before this edit.
+            // Goes back to the number held before this edit, in the box and in the invoice.
             txtNumero.Text = txtNumero.TextAnterior;
+            nfeAtual.Numero.Value = ultimoNumero;
             txtNumero.Focus();
         }
 

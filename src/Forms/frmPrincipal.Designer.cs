@@ -283,6 +283,7 @@ namespace FennoTra.Forms
             this.Controls.Add(this.cmdNew);
             this.Controls.Add(this.ntGrid1);
             this.Controls.Add(this.menuStrip1);
+            this.IsMdiContainer = true;
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "frmPrincipal";
             this.SempreEditando = true;

@@ -378,6 +378,7 @@ namespace FennoTra.Forms
             ImportarXmlVenda frm = new ImportarXmlVenda();
 
             frm.ShowDialog();
+            Atualizar();
         }
 
         private void boletosToolStripMenuItem_Click(object sender, EventArgs e)

@@ -45,7 +45,6 @@ namespace FennoTra.Tests
                 BaseOrcamento orc = ParametrosSQL.Orcamento.FabricaOrcamento();
                 var lista = orc.ListarOrcamentos();
                 Assert.Equal(new[] { "T1" }, lista.Select(o => o.Codigo));
-                Assert.False(File.Exists(velho));
                 orc.OrcamentoAtivo = lista[0];
 
                 var ativo = orc.OrcamentoAtivo;

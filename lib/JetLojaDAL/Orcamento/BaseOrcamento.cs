@@ -21,7 +21,7 @@ namespace JetLojaDAL.Orcamento
     /// &lt;dadosCupom&gt; por venda, com o nome IdentificacaoCupom + ".xml".</item>
     /// </list>
     /// Arquivos de orçamento (na importação e em Vendidos) com mais de DaysToDead dias, pela data
-    /// de gravação, são apagados quando a pasta é lida.
+    /// de gravação, não são listados (nem apagados).
     /// </summary>
     public class BaseOrcamento
     {
@@ -34,7 +34,10 @@ namespace JetLojaDAL.Orcamento
         /// <summary>Orçamentos pendentes na pasta de importação (a lista da TelaOrcamento).</summary>
         internal List<dadosOrcamento> ListarOrcamentos()
         {
-            return Ler(PastaImportacao());
+            // a pasta é criada aqui, para o usuário ver onde pôr os arquivos
+            string pasta = PastaImportacao();
+            Directory.CreateDirectory(pasta);
+            return Ler(pasta);
         }
 
         /// <summary>Orçamentos já incluídos nesta venda e os já vendidos.</summary>
@@ -77,27 +80,21 @@ namespace JetLojaDAL.Orcamento
             emitidos.Clear();
         }
 
-        private static string Pasta(string pasta)
-        {
-            Directory.CreateDirectory(pasta);
-            return pasta;
-        }
-
         private static string PastaImportacao()
         {
             string pasta = ParametrosSQL.Orcamento.DiretorioImportacao.Valor.Trim();
-            return Pasta(pasta.Length > 0 ? pasta : Path.Combine("Orcamentos", "Importar"));
+            return pasta.Length > 0 ? pasta : Path.Combine("Orcamentos", "Importar");
         }
 
         private static string PastaExportacao()
         {
             string pasta = ParametrosSQL.Orcamento.DiretorioExportacao.Valor.Trim();
-            return Pasta(pasta.Length > 0 ? pasta : Path.Combine("Orcamentos", "Exportar"));
+            return pasta.Length > 0 ? pasta : Path.Combine("Orcamentos", "Exportar");
         }
 
         private static string PastaVendidos()
         {
-            return Pasta(Path.Combine(PastaImportacao(), "Vendidos"));
+            return Path.Combine(PastaImportacao(), "Vendidos");
         }
 
         private static List<dadosOrcamento> Ler(string pasta)
@@ -105,14 +102,12 @@ namespace JetLojaDAL.Orcamento
             DateTime limite = DateTime.Now.AddDays(-ParametrosSQL.Orcamento.DaysToDead.Valor);
             XmlSerializer xs = new XmlSerializer(typeof(dadosOrcamento));
             List<dadosOrcamento> lista = new List<dadosOrcamento>();
+            if (!Directory.Exists(pasta)) return lista;
             foreach (string arquivo in Directory.GetFiles(pasta, "*.xml").OrderBy(a => a))
             {
+                // vencido ("arquivo morto"): fica na pasta, mas não é listado
                 DateTime data = File.GetLastWriteTime(arquivo);
-                if (data < limite)
-                {
-                    File.Delete(arquivo);
-                    continue;
-                }
+                if (data < limite) continue;
                 dadosOrcamento o;
                 try
                 {
@@ -134,6 +129,7 @@ namespace JetLojaDAL.Orcamento
 
         private static void Gravar<T>(string arquivo, T dados)
         {
+            Directory.CreateDirectory(Path.GetDirectoryName(arquivo));
             using (FileStream fs = File.Create(arquivo))
                 new XmlSerializer(typeof(T)).Serialize(fs, dados);
         }

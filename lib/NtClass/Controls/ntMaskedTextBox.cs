@@ -10,6 +10,9 @@ namespace NtClass.Controls
     /// </summary>
     public class ntMaskedTextBox : MaskedTextBox
     {
+        private static readonly System.Reflection.FieldInfo escrevendoTexto =
+            typeof(MaskedTextBox).GetField("setting_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+
         public ntMaskedTextBox()
         {
             AtualizacaoBindings.Acompanhar(this);
@@ -17,16 +20,35 @@ namespace NtClass.Controls
 
         /// <summary>
         /// Read from the mask's provider: Mono's MaskedTextBox resets TextMaskFormat whenever
-        /// Mask changes, so that property cannot be relied on.
+        /// Mask changes, so that property cannot be relied on. While Mono writes the shown text
+        /// (its field setting_text), the shown text is returned: Mono compares against Text, and a
+        /// full mask without literals ("0000000") would otherwise never be painted.
         /// </summary>
         public override string Text
         {
             get
             {
                 MaskedTextProvider mascara = MaskedTextProvider;
-                return mascara == null ? base.Text : mascara.ToString(false, false);
+                if (mascara == null || (escrevendoTexto != null && (bool)escrevendoTexto.GetValue(this))) return base.Text;
+                return mascara.ToString(false, false);
             }
             set { base.Text = value; }
+        }
+
+        /// <summary>
+        /// Mono's MaskedTextBox empties the text whenever Mask is set, even to the same mask (and a
+        /// binding sets it again when the box is first shown); the text is kept, as on .NET.
+        /// </summary>
+        public new string Mask
+        {
+            get { return base.Mask; }
+            set
+            {
+                if (base.Mask == value) return;
+                string texto = Text;
+                base.Mask = value;
+                Text = texto;
+            }
         }
 
         /// <summary>

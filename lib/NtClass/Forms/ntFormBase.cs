@@ -70,6 +70,15 @@ namespace NtClass.Forms
             AplicarEditMode();
         }
 
+        /// <summary>
+        /// Mono calls this when a form closes and would validate every child control; Windows
+        /// validates only the active control, and none in a modal dialog. Closing follows Windows.
+        /// </summary>
+        public override bool ValidateChildren()
+        {
+            return Modal || Validate();
+        }
+
         private void AplicarEditMode()
         {
             if (!editMode)
