@@ -243,9 +243,9 @@ namespace FennoTra
                             if (text.Length == 44)
                             {
                                 if (eAmbiente == Vinco.Ambiente.Producao)
-                                    Process.Start("https://www.nfe.fazenda.gov.br/portal/consultaRecaptcha.aspx?tipoConsulta=resumo&nfe=" + text);
+                                    NtClass.Code.Util.Abrir("https://www.nfe.fazenda.gov.br/portal/consultaRecaptcha.aspx?tipoConsulta=resumo&nfe=" + text);
                                 else
-                                    Process.Start("https://hom.nfe.fazenda.gov.br/portal/consultaRecaptcha.aspx?tipoConsulta=resumo&nfe=" + text);
+                                    NtClass.Code.Util.Abrir("https://hom.nfe.fazenda.gov.br/portal/consultaRecaptcha.aspx?tipoConsulta=resumo&nfe=" + text);
                             }
                         }
                     }
@@ -745,7 +745,7 @@ namespace FennoTra
         {
             try
             {
-                Process.Start("https://www.gov.br/iti/pt-br/assuntos/repositorio/certificados-das-acs-da-icp-brasil-arquivo-unico-compactado");
+                NtClass.Code.Util.Abrir("https://www.gov.br/iti/pt-br/assuntos/repositorio/certificados-das-acs-da-icp-brasil-arquivo-unico-compactado");
                 System.Windows.Forms.OpenFileDialog dlg = new System.Windows.Forms.OpenFileDialog();
                 dlg.Filter = @"zip|*.zip";
                 dlg.FileName = @"ACcompactado.zip";

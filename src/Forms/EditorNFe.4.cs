@@ -17,10 +17,10 @@ namespace FennoTra.Forms
 
             nfeAtual.Destinatario.LocalEntrega.CpfCnpj.Value = txtEntregaCpfCnpj.Text;
 
-            // A blank document clears the whole recipient, not only the delivery location.
+            // A blank document clears the delivery location.
             if (string.IsNullOrWhiteSpace(NtClass.Code.Util.ChrTran(nfeAtual.Destinatario.LocalEntrega.CpfCnpj.Value, ".,-/\\ ", "")))
             {
-                nfeAtual.Destinatario.Clear();
+                nfeAtual.Destinatario.LocalEntrega.Clear();
                 return;
             }
 

@@ -223,7 +223,7 @@ namespace FennoTra.Forms
                     Login.Log(ex.ToString(), "cmdArquivos_Click");
                 }
             }
-            System.Diagnostics.Process.Start(caminho);
+            Util.Abrir(caminho);
         }
 
         private void cmdBuscaOperacaoFiscal_Click(object sender, EventArgs e)
@@ -299,7 +299,7 @@ namespace FennoTra.Forms
 
                 throw;
             }
-            finally { cmdEmitir.Enabled = true; }
+            finally { Atualizar(); }
         }
 
         private void txtChaveNFe_Click(object sender, EventArgs e)
@@ -311,11 +311,11 @@ namespace FennoTra.Forms
 
                 Util.CopyToClipboard(txtChaveNFe.Text);
                 WaitWindow.NoWait("Chave copiada", 5);
-                Process.Start("https://vincodfe.vinco.com.br/");
+                Util.Abrir("https://vincodfe.vinco.com.br/");
                 // Waits one second between opening the two pages.
                 System.Threading.Thread.Sleep(1000);
                 // The key is also on the clipboard for pasting into the tax portal lookup.
-                Process.Start("https://www.nfe.fazenda.gov.br/portal/consultaRecaptcha.aspx?tipoConsulta=resumo&nfe=" + txtChaveNFe.Text);
+                Util.Abrir("https://www.nfe.fazenda.gov.br/portal/consultaRecaptcha.aspx?tipoConsulta=resumo&nfe=" + txtChaveNFe.Text);
             }
             catch (Exception)
             {

@@ -230,7 +230,7 @@ namespace FennoTra.Forms
             frm.nfeAtual.Cancelamento.Protocolo.Value = "";
             frm.nfeAtual.Cancelamento.XmlEvento.Value = "";
             frm.nfeAtual.Cancelamento.Justificativa.Value = "";
-            frm.nfeAtual.Cancelamento.DataHoraEmissaoCancelamento.Value = null;
+            frm.nfeAtual.Cancelamento.DataHoraEmissaoCancelamento = new ntCampo<DateTime?>(null);
             frm.nfeAtual.CartaCorrecao.Clear();
 
             frm.ShowDialog();

@@ -147,9 +147,9 @@ namespace Vinco.iContNFe.NFeIntegratorInterOp
 
         /// <summary>
         /// Situação da venda do parâmetro no registro (pela chave gravada na venda, ou por
-        /// ambiente/CNPJ/série/número): 100 com os dados da autorização (e o XML gravado de novo
-        /// em EnderecoAutorizada; uma nota cancelada também dá 100 aqui, o cancelamento aparece em
-        /// ConsultaProtocolo), 217 se não consta.
+        /// ambiente/CNPJ/série/número quando foi esta venda que a enviou): 100 com os dados da
+        /// autorização (e o XML gravado de novo em EnderecoAutorizada; uma nota cancelada também dá
+        /// 100 aqui, o cancelamento aparece em ConsultaProtocolo), 217 se não consta.
         /// </summary>
         public IRetornoAutorizar Verificar()
         {
@@ -163,6 +163,9 @@ namespace Vinco.iContNFe.NFeIntegratorInterOp
                     var e = chaveGravada.Length == 44 ? reg.NFePorChave(envio.TpAmb, chaveGravada) : null;
                     if (e == null)
                         e = reg.NFePorNumero(envio.TpAmb, nota.CnpjEmitente, nota.Serie, nota.Numero);
+                    // Pelo número, só conta a nota que esta mesma venda enviou (a de outra venda é a 539).
+                    if (e != null && (string)e.Attribute("chNFe") != chaveGravada && (int)e.Attribute("idVenda") != nota.IdVenda)
+                        e = null;
                     if (e == null)
                         return new RetornoAutorizar { cStat = 217, xMotivo = "Rejeição: NF-e não consta na base de dados da SEFAZ" };
                     string chave = (string)e.Attribute("chNFe");

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace NtClass.Code
 {
     /// <summary>
-    /// Text helpers in the style of Visual FoxPro, and the clipboard.
+    /// Text helpers in the style of Visual FoxPro, the clipboard, and opening an address or folder.
     /// </summary>
     public static class Util
     {
@@ -69,6 +69,20 @@ namespace NtClass.Code
         {
             if (string.IsNullOrEmpty(text)) return;
             Clipboard.SetText(text);
+        }
+
+        /// <summary>
+        /// Opens a web address, a folder or a file with the desktop's program, as
+        /// Process.Start(alvo) does on Windows. Mono 6.8 as installed here throws "Cannot find the
+        /// specified file" for an address or a folder instead of handing it to xdg-open, so
+        /// elsewhere xdg-open is started directly.
+        /// </summary>
+        public static void Abrir(string alvo)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                System.Diagnostics.Process.Start(alvo);
+            else
+                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + alvo + "\"") { UseShellExecute = false });
         }
     }
 }

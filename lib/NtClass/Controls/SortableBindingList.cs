@@ -55,7 +55,26 @@ namespace NtClass.Controls
             ordenada = true;
             propriedadeOrdem = prop;
             direcaoOrdem = direction;
-            OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
+            // Sorted from inside a ListChanged handler (an Add or Remove still being announced),
+            // the Reset waits until that announcement is over: Mono's grid would otherwise rebuild
+            // its rows and then apply the Add or Remove once more, and lose step with the list.
+            if (avisando > 0) resetPendente = true;
+            else OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
+        }
+
+        private int avisando;
+        private bool resetPendente;
+
+        protected override void OnListChanged(ListChangedEventArgs e)
+        {
+            avisando++;
+            try { base.OnListChanged(e); }
+            finally { avisando--; }
+            if (avisando == 0 && resetPendente)
+            {
+                resetPendente = false;
+                OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
+            }
         }
 
         protected override void RemoveSortCore()

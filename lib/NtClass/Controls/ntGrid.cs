@@ -35,5 +35,18 @@ namespace NtClass.Controls
                 lista.ResetBindings();
             base.Refresh();
         }
+
+        /// <summary>
+        /// .NET fills a DefaultCellStyle given without a font or colours from the grid; Mono paints
+        /// with it as it is and throws on the null font (a style set in code, as the error grid's).
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (DefaultCellStyle.Font == null) DefaultCellStyle.Font = Font;
+            if (DefaultCellStyle.ForeColor.IsEmpty) DefaultCellStyle.ForeColor = ForeColor;
+            if (DefaultCellStyle.SelectionBackColor.IsEmpty) DefaultCellStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            if (DefaultCellStyle.SelectionForeColor.IsEmpty) DefaultCellStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            base.OnPaint(e);
+        }
     }
 }

@@ -32,7 +32,8 @@ namespace NtClass.Controls
                 if (mascara == null || (escrevendoTexto != null && (bool)escrevendoTexto.GetValue(this))) return base.Text;
                 return mascara.ToString(false, false);
             }
-            set { base.Text = value; }
+            // Mono's MaskedTextBox throws on null; .NET takes it as empty.
+            set { base.Text = value ?? ""; }
         }
 
         /// <summary>

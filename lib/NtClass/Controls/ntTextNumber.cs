@@ -24,9 +24,10 @@ namespace NtClass.Controls
         }
 
         /// <summary>
-        /// The text the box held before the current edit, taken when it gets focus.
+        /// The text the box held before the current edit, taken when it gets focus; empty before
+        /// that (Mono may validate a box whose Enter it never raised).
         /// </summary>
-        public string TextAnterior { get; set; }
+        public string TextAnterior { get; set; } = "";
 
         public int QuantidadeCasasDecimais
         {

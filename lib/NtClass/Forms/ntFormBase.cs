@@ -71,12 +71,13 @@ namespace NtClass.Forms
         }
 
         /// <summary>
-        /// Mono calls this when a form closes and would validate every child control; Windows
-        /// validates only the active control, and none in a modal dialog. Closing follows Windows.
+        /// Mono calls this when a form closes and would validate every child control, running the
+        /// Validated handlers of fields never visited; Windows validates none in a modal dialog
+        /// (and Mono's Validate() of the active control is empty). Closing validates nothing.
         /// </summary>
         public override bool ValidateChildren()
         {
-            return Modal || Validate();
+            return true;
         }
 
         private void AplicarEditMode()
