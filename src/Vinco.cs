@@ -32,7 +32,7 @@ namespace FennoTra
                 InstanciarVinco();
             if (oNFe == null)
             {
-                if (!ntClass.Forms.Message_Box.SN("Integrador Vinco ainda não está pronto. Tentar reiniciar o processo", "Vinco.NFeIntegrator", System.Windows.Forms.MessageBoxDefaultButton.Button2))
+                if (ntClass.Forms.Message_Box.SN("Integrador Vinco ainda não está pronto. Tentar reiniciar o processo", "Vinco.NFeIntegrator", System.Windows.Forms.MessageBoxDefaultButton.Button2))
                 {
                     if (oNFe == null)
                     {

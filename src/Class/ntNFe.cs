@@ -350,7 +350,7 @@ namespace FennoTra.Class
         /// <returns></returns>
         public static bool InutilizarNFe(int numeroNFe, int serie, string justificativa)
         {
-            var venda = JetLojaDAL.DAL.daoVendas.BuscarNFe("55", numeroNFe, serie.ToString());
+            var venda = JetLojaDAL.DAL.daoVendas.BuscarNFe(Configuracoes.Vinco_Homologacao.Valor ? "HO" : "55", numeroNFe, serie.ToString());
             ntNFe NFe = null;
             if (venda != null)
             {

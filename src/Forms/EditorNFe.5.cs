@@ -456,7 +456,7 @@ namespace FennoTra.Forms
             {
                 Util.CopyToClipboard(notaRef.ChaveNFe.Value);
                 WaitWindow.NoWait("Chave copiada", 5);
-                Process.Start("https://www.nfe.fazenda.gov.br/portal/consultaRecaptcha.aspx?tipoConsulta=resumo&nfe=" + notaRef.ChaveNFe.Value);
+                Util.Abrir("https://www.nfe.fazenda.gov.br/portal/consultaRecaptcha.aspx?tipoConsulta=resumo&nfe=" + notaRef.ChaveNFe.Value);
             }
         }
 

@@ -29,6 +29,10 @@ namespace FennoTra.Forms
                 pgto.Tef = Pgto.Tef;
                 pgto.TipoPagamento = Pgto.TipoPagamento;
                 pgto.Valor = Pgto.Valor;
+                pgto.CodAdmCDC = Pgto.CodAdmCDC;
+                pgto.Divida = Pgto.Divida;
+                pgto.Troca = Pgto.Troca;
+                pgto.Obs = Pgto.Obs;
             }
         }
 

@@ -30,6 +30,7 @@ namespace FennoTra.Forms
                 foreach (JetLojaDAL.M_SubItem sub in subitens)
                 {
                     nfeItem i = new nfeItem(nfe);
+                    i.CalculoAutomatico.Value = ItemCombo.CalculoAutomatico.Value;
                     FennoTra.Class.DAL.daoItensNFe.preencherItem(sub.codbarsub, i);
                     // Sub-item quantity scales with the combo quantity, e.g. 2 per combo times 3
                     // combos gives 6.

@@ -116,6 +116,7 @@ namespace FennoTra.Forms
             if (!string.IsNullOrWhiteSpace(txtTelefone.Text.ChrTran("(+)0123-456789 .", "")))
             {
                 txtTelefone.Text = "";
+                endereco.Telefone.Value = "";
                 Message_Box.Error("Só é permitido números no campo de telefone", "Erro", false);
             }
         }

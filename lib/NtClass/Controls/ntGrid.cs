@@ -48,5 +48,21 @@ namespace NtClass.Controls
             if (DefaultCellStyle.SelectionForeColor.IsEmpty) DefaultCellStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             base.OnPaint(e);
         }
+
+        /// <summary>
+        /// Mono draws a struck-out font without its line (a row marked as cancelled, as in the
+        /// import dialog), so the line is drawn over the cell's text here.
+        /// </summary>
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            base.OnCellPainting(e);
+            if (e.Handled || e.RowIndex < 0 || e.CellStyle.Font == null || !e.CellStyle.Font.Strikeout) return;
+            e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
+            int y = e.CellBounds.Top + e.CellBounds.Height / 2;
+            bool selecionada = (e.State & DataGridViewElementStates.Selected) != 0;
+            using (var caneta = new System.Drawing.Pen(selecionada ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor))
+                e.Graphics.DrawLine(caneta, e.CellBounds.Left + 2, y, e.CellBounds.Right - 3, y);
+            e.Handled = true;
+        }
     }
 }

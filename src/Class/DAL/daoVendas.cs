@@ -320,6 +320,7 @@ namespace FennoTra.Class.DAL
                 cc.Protocolo = c.Protocolo;
                 cc.Seq_Carta = c.seq_Carta;
                 cc.Texto = c.Texto;
+                cc.Data = c.DataHora;
                 cc.XmlCarta = c.XmlCarta;
                 oNfe.CartaCorrecao.Add(cc);
             }
