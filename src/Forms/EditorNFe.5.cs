@@ -22,7 +22,7 @@ namespace FennoTra.Forms
         private void cmdHomologar_Click(object sender, EventArgs e)
         {
             // Disabled while checking and issuing so a second click cannot start another run.
-            // Every exit path turns it back on.
+            // Every exit path turns it back on, or sets it from the note's status once it ran.
             cmdHomologar.Enabled = false;
             if (!VerificarNFe())
             {
@@ -46,7 +46,7 @@ namespace FennoTra.Forms
                 if (Configuracoes.Vinco_Homologacao.Valor)
                     Close();
 
-            cmdHomologar.Enabled = true;
+            Atualizar();
         }
 
         private void cmdEmitir_Click(object sender, EventArgs e)
@@ -82,7 +82,7 @@ namespace FennoTra.Forms
 
                 throw;
             }
-            finally { cmdEmitir.Enabled = true; }
+            finally { Atualizar(); }
         }
 
         private void txtSerie_Validated(object sender, EventArgs e)

@@ -154,8 +154,17 @@ namespace FennoTra.Tests
             var nfe = Nota(Serie, numero);
             nfe.orc.OrcamentoAtivo = new JetLojaDAL.Orcamento.BaseOrcamento.dadosOrcamento { Codigo = "E20-" + numero };
             nfe.orc.EmitirOrcamento();
-            string pdf;
-            Assert.True(nfe.EmitirNFe(out pdf));
+            resposta = m => true;
+            // "Emitir" in the editor; with no DANFE the editor stays open, with Emitir off.
+            using (new Caixas())
+            using (var f = new EditorNFe { nfeAtual = nfe })
+            {
+                f.Show();
+                Application.DoEvents();
+                Chamar(f, "cmdEmitir_Click");
+                Assert.False(Campo<Control>(f, "cmdEmitir").Enabled);
+                f.Close();
+            }
 
             Assert.Equal("Emitida", nfe.StatusToString());
             Assert.Matches("^35[0-9]{42}$", nfe.ChaveAcesso.Value);
