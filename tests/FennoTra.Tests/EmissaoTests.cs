@@ -357,9 +357,16 @@ namespace FennoTra.Tests
             using (var f = Editor(nfe.ID.Value))
             {
                 Chamar(f, "txtChaveNFe_Click");
+                // X11's clipboard answers through the event loop: read it while the editor is open.
+                string copiado = "";
+                for (int i = 0; i < 20 && copiado != nfe.ChaveAcesso.Value; i++)
+                {
+                    Application.DoEvents();
+                    copiado = Clipboard.GetText();
+                }
                 f.Close();
+                Assert.Equal(nfe.ChaveAcesso.Value, copiado);
             }
-            Assert.Equal(nfe.ChaveAcesso.Value, Clipboard.GetText());
         }
 
         [Theory]

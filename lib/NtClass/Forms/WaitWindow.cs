@@ -13,8 +13,10 @@ namespace ntClass.Forms
     {
         /// <summary>
         /// Shows the message for the given seconds without waiting for it. Callable from any
-        /// thread: the window is shown on the UI thread of the open forms, or, when there is no
-        /// open form and the caller is a background thread, on a thread of its own.
+        /// thread: the window is shown on the UI thread of the open forms. A background caller
+        /// with no form open yet (e.g. at start-up) hands the notice to the first form that opens
+        /// within ten seconds; with none, it is dropped. Mono's X11 driver does not take a second
+        /// UI thread beside the program's, so the notice never gets one of its own.
         /// </summary>
         public static void NoWait(string msg, int seconds)
         {
@@ -34,12 +36,13 @@ namespace ntClass.Forms
 
             if (aberto == null && Thread.CurrentThread.GetApartmentState() != ApartmentState.STA)
             {
-                // A background thread with no window to hand the message to: the notice gets a
-                // thread and a message loop of its own, which end when it closes.
-                var linha = new Thread(() => Application.Run(CriarAviso(msg, seconds)));
-                linha.SetApartmentState(ApartmentState.STA);
-                linha.IsBackground = true;
-                linha.Start();
+                var espera = new Thread(() =>
+                {
+                    for (int i = 0; i < 100 && FormularioAberto() == null; i++) Thread.Sleep(100);
+                    if (FormularioAberto() != null) NoWait(msg, seconds);
+                });
+                espera.IsBackground = true;
+                espera.Start();
                 return;
             }
 
