@@ -90,5 +90,37 @@ namespace FennoTra.Tests
                 Directory.Delete(raiz, true);
             }
         }
+
+        [Fact]
+        public void E10_Orcamento_importado_para_a_nota_pelo_ntNFe()
+        {
+            string imp = ParametrosSQL.Orcamento.DiretorioImportacao.Valor;
+            string pasta = Path.Combine(Path.GetTempPath(), "orcamento-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(pasta);
+            var resposta = ntClass.Forms.Message_Box.RespostaAutomatica;
+            try
+            {
+                ntClass.Forms.Message_Box.RespostaAutomatica = m => true;
+                ParametrosSQL.Orcamento.DiretorioImportacao.Valor = pasta;
+                File.WriteAllText(Path.Combine(pasta, "T2.xml"), Exemplo.Replace(">T1<", ">T2<").Replace("</ListaPagamento>", "</ListaPagamento><Desconto>4.80</Desconto>"));
+                var nfe = new FennoTra.Class.ntNFe();
+                nfe.orc.OrcamentoAtivo = nfe.orc.ListarOrcamentos().Single();
+
+                Assert.True(nfe.ImportarOrcamento());
+                Assert.Equal(new object[] { "MARIA APARECIDA DOS SANTOS", "SP" }, new object[] { nfe.Destinatario.NomeRazao.Value, nfe.Destinatario.Endereco.UF.Value });
+                Assert.Equal(new[] { "7896543200013", "7896543200020" }, nfe.Itens.Select(i => i.codigo.Value));
+                Assert.Equal(new object[] { 10m, 2.50m, 18m }, new object[] { nfe.Itens[0].QtdComercial, nfe.Itens[0].ValorComercial, nfe.Itens[0].Imposto.IcmsNormal.AliquotaIcms.Value });
+                Assert.Equal(74.80m, nfe.Cobranca.Pagamentos.Sum(p => p.Valor));
+                Assert.Equal(new object[] { "1", "JOSE CARLOS VENDEDOR" }, new object[] { nfe.CodVendedor.Value.TrimStart('0'), nfe.NomeVendedor.Value });
+                Assert.Equal(4.80m, nfe.Cobranca.Desconto.Value);
+                Assert.Equal(new[] { "T2" }, nfe.orc.ListarOrcamentosVendidos().Select(o => o.Codigo));
+            }
+            finally
+            {
+                ntClass.Forms.Message_Box.RespostaAutomatica = resposta;
+                ParametrosSQL.Orcamento.DiretorioImportacao.Valor = imp;
+                Directory.Delete(pasta, true);
+            }
+        }
     }
 }
