@@ -31,6 +31,8 @@ namespace FennoTra.Tests
             NtClass.Login.Operador = "EditorCadastrosTests";
             NtClass.Login.IniciouSistema = DateTime.Now;
             ntClass.Forms.Message_Box.RespostaAutomatica = m => { mensagens.Add(m); return true; };
+            // The portal goes to xdg-open; here it hands it to a program that does nothing.
+            Environment.SetEnvironmentVariable("BROWSER", "true");
             using (var db = new Entities())
             {
                 Cliente(db, CpfPF, "B2 CLIENTE PF", 9, "");
