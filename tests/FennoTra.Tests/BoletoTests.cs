@@ -1,50 +1,50 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using FennoTra.Boleto;
 using JetLojaDAL;
 using Xunit;
+using static FennoTra.Tests.Tela;
 
-public class BoletoTests
+namespace FennoTra.Tests
 {
-    [Fact]
-    public void ConfiguracaoVoltaDoJsonComOsCamposGuardadosAParte()
+    public class BoletoTests
     {
-        var cfg = new clBoletoCFG { Cedente = "LOJA EXEMPLO", DescontoPorcentagem = 2.5m, EspecieDocumento = 2, ImprimirValoresAux = true };
-        var lida = clBoletoCFG.LoadCfgJSON(7, "BB", "rem", "ret", 1, "1234", "5", "56789", "0", "17", 2, 1, cfg.ToStringJSON());
-
-        Assert.Equal(new object[] { 7, "BB", 1, "1234", 2, 1 }, new object[] { lida.Id_Boleto, lida.DescricaoCFG, lida.Banco, lida.Agencia, lida.CarteiraTipo, lida.CnabTipo });
-        Assert.Equal(new object[] { "LOJA EXEMPLO", 2.5m, 2, true }, new object[] { lida.Cedente, lida.DescontoPorcentagem, lida.EspecieDocumento, lida.ImprimirValoresAux });
-    }
-
-    static object Campo(Form f, string nome) => f.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-    static void Clicar(Form f, string handler) => f.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
-
-    [Fact]
-    public void TelaCriaListaEditaEApagaConfiguracao()
-    {
-        using (var frm = new frmCfgBoleto())
+        [Fact]
+        public void ConfiguracaoVoltaDoJsonComOsCamposGuardadosAParte()
         {
-            frm.Show();
-            Clicar(frm, "CmdNew_Click");
-            ((Control)Campo(frm, "txtDescricao")).Text = "Teste boleto " + Guid.NewGuid().ToString("N").Substring(0, 8);
-            ((Control)Campo(frm, "txtBanco")).Text = "341";
-            ((Control)Campo(frm, "txtCedente")).Text = "CEDENTE TESTE";
-            ((ComboBox)Campo(frm, "cmbCarteiraTipo")).SelectedIndex = 1;
-            Clicar(frm, "CmdSave_Click");
+            var cfg = new clBoletoCFG { Cedente = "LOJA EXEMPLO", DescontoPorcentagem = 2.5m, EspecieDocumento = 2, ImprimirValoresAux = true };
+            var lida = clBoletoCFG.LoadCfgJSON(7, "BB", "rem", "ret", 1, "1234", "5", "56789", "0", "17", 2, 1, cfg.ToStringJSON());
 
-            var cfg = (clBoletoCFG)Campo(frm, "cfgBoleto");
-            Assert.NotEqual(0, cfg.Id_Boleto);
-            var lista = (List<clBoletoCFG>)Campo(frm, "ListaBoletosCFG");
-            var listada = lista.Single(c => c.Id_Boleto == cfg.Id_Boleto);
-            Assert.Equal(new object[] { 341, "CEDENTE TESTE", 2 }, new object[] { listada.Banco, listada.Cedente, listada.CarteiraTipo });
+            Assert.Equal(new object[] { 7, "BB", 1, "1234", 2, 1 }, new object[] { lida.Id_Boleto, lida.DescricaoCFG, lida.Banco, lida.Agencia, lida.CarteiraTipo, lida.CnabTipo });
+            Assert.Equal(new object[] { "LOJA EXEMPLO", 2.5m, 2, true }, new object[] { lida.Cedente, lida.DescontoPorcentagem, lida.EspecieDocumento, lida.ImprimirValoresAux });
+        }
 
-            Clicar(frm, "CmdDelete_Click");
-            using (var ent = new Entities())
-                Assert.False(ent.BoletoCFG.Any(b => b.id_BoletoCFG == cfg.Id_Boleto));
-            Assert.DoesNotContain(((List<clBoletoCFG>)Campo(frm, "ListaBoletosCFG")), c => c.Id_Boleto == cfg.Id_Boleto);
+        [Fact]
+        public void TelaCriaListaEditaEApagaConfiguracao()
+        {
+            using (var frm = new frmCfgBoleto())
+            {
+                frm.Show();
+                Chamar(frm, "CmdNew_Click");
+                Campo<Control>(frm, "txtDescricao").Text = "Teste boleto " + Guid.NewGuid().ToString("N").Substring(0, 8);
+                Campo<Control>(frm, "txtBanco").Text = "341";
+                Campo<Control>(frm, "txtCedente").Text = "CEDENTE TESTE";
+                Campo<ComboBox>(frm, "cmbCarteiraTipo").SelectedIndex = 1;
+                Chamar(frm, "CmdSave_Click");
+
+                var cfg = Campo<clBoletoCFG>(frm, "cfgBoleto");
+                Assert.NotEqual(0, cfg.Id_Boleto);
+                var lista = Campo<List<clBoletoCFG>>(frm, "ListaBoletosCFG");
+                var listada = lista.Single(c => c.Id_Boleto == cfg.Id_Boleto);
+                Assert.Equal(new object[] { 341, "CEDENTE TESTE", 2 }, new object[] { listada.Banco, listada.Cedente, listada.CarteiraTipo });
+
+                Chamar(frm, "CmdDelete_Click");
+                using (var ent = new Entities())
+                    Assert.False(ent.BoletoCFG.Any(b => b.id_BoletoCFG == cfg.Id_Boleto));
+                Assert.DoesNotContain(Campo<List<clBoletoCFG>>(frm, "ListaBoletosCFG"), c => c.Id_Boleto == cfg.Id_Boleto);
+            }
         }
     }
 }

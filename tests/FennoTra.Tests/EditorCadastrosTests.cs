@@ -10,6 +10,7 @@ using FennoTra.Forms;
 using JetLojaDAL;
 using NtClass.Controls;
 using Xunit;
+using static FennoTra.Tests.Tela;
 
 namespace FennoTra.Tests
 {
@@ -61,38 +62,6 @@ namespace FennoTra.Tests
             if (f == null) db.Fornecedor.Add(f = new JetLojaDAL.Fornecedor { Cpf_Cnpj = doc });
             f.Nome_Fornecedor = nome; f.Transportadora = transportadora; f.Rg_Inscricao = "110042490114";
             f.Endereco = "RUA B2, 10"; f.Cidade = "São Paulo"; f.Estado = "SP";
-        }
-
-        private static T Campo<T>(object o, string nome) =>
-            (T)o.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-
-        private static void Chamar(object o, string metodo, EventArgs e = null) =>
-            o.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { o, e ?? EventArgs.Empty });
-
-        /// <summary>Runs acao on the modal form the predicate picks, once its loop runs.</summary>
-        private static System.Windows.Forms.Timer AoAbrir(Func<Form, bool> qual, Action<Form> acao)
-        {
-            var relogio = new System.Windows.Forms.Timer { Interval = 200 };
-            relogio.Tick += (s, e) =>
-            {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && qual(x));
-                if (f == null) return;
-                relogio.Stop();
-                acao(f);
-            };
-            relogio.Start();
-            return relogio;
-        }
-
-        private static System.Windows.Forms.Timer AoAbrir<T>(Action<T> acao) where T : Form =>
-            AoAbrir(f => f is T && f.Modal, f => acao((T)f));
-
-        /// <summary>Picks the row whose item satisfies the predicate in an F11 search and closes it.</summary>
-        private static void Escolher<T>(JetLojaDAL.Forms.BuscaBase busca, Func<T, bool> qual)
-        {
-            var grade = Campo<ntGrid>(busca, "grdBusca");
-            grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().First(r => r.Tag is T && qual((T)r.Tag)).Cells[0];
-            busca.GetType().GetMethod("EscolherAtual", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(busca, null);
         }
 
         /// <summary>The text Mono's text box paints, read from its document.</summary>

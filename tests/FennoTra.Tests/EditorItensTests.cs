@@ -12,6 +12,7 @@ using JetLojaDAL;
 using JetLojaDAL.DAL;
 using NtClass.Controls;
 using Xunit;
+using static FennoTra.Tests.Tela;
 using dao = JetLojaDAL.DAL.daoVendas;
 using fdao = FennoTra.Class.DAL.daoVendas;
 
@@ -77,34 +78,6 @@ namespace FennoTra.Tests
                 ICMS_ST_Aliq = -1, ICMS_ST_IVA = -1, ICMS_ST_ReduBC = -1, IPI_Aliq = -1, PIS_CST = pis, PIS_Aliq = pisAliq,
                 COFINS_CST = cofins, COFINS_Aliq = cofinsAliq, InformacaoAd = inf
             };
-
-        private static T Campo<T>(object o, string nome) =>
-            (T)o.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-
-        private static void Chamar(object o, string metodo, EventArgs e = null) =>
-            o.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { o, e ?? EventArgs.Empty });
-
-        /// <summary>Runs acao on the modal T once its loop runs; acao closes it.</summary>
-        private static System.Windows.Forms.Timer AoAbrir<T>(Action<T> acao) where T : Form
-        {
-            var relogio = new System.Windows.Forms.Timer { Interval = 200 };
-            relogio.Tick += (s, e) =>
-            {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && x.Modal);
-                if (f == null) return;
-                relogio.Stop();
-                acao(f);
-            };
-            relogio.Start();
-            return relogio;
-        }
-
-        private static void Escolher<T>(JetLojaDAL.Forms.BuscaBase busca, Func<T, bool> qual)
-        {
-            var grade = Campo<ntGrid>(busca, "grdBusca");
-            grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().First(r => r.Tag is T && qual((T)r.Tag)).Cells[0];
-            busca.GetType().GetMethod("EscolherAtual", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(busca, null);
-        }
 
         private static void Selecionar(ntGrid grade, int linha) { grade.ClearSelection(); grade.Rows[linha].Selected = true; }
 

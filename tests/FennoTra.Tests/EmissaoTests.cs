@@ -10,6 +10,7 @@ using FennoTra.Class;
 using FennoTra.Forms;
 using JetLojaDAL;
 using Xunit;
+using static FennoTra.Tests.Tela;
 using dao = JetLojaDAL.DAL.daoVendas;
 using salvar = FennoTra.Class.DAL.daoVendas;
 
@@ -75,7 +76,7 @@ namespace FennoTra.Tests
         private static int Numero() => Interlocked.Increment(ref ultimo);
 
         /// <summary>A saved draft as the editor leaves it: recipient from the register, one product.</summary>
-        private static ntNFe Nota(int serie, int numero, string modelo = "55")
+        internal static ntNFe Nota(int serie, int numero, string modelo = "55")
         {
             var nfe = new ntNFe { Modelo = modelo };
             nfe.Serie.Value = serie;
@@ -107,12 +108,6 @@ namespace FennoTra.Tests
             dao.ListarNFes(modelo, serie.ToString(), 0).Single(p => p.Numero == numero).Situacao;
 
         private static string Dia(string raiz) => Path.Combine(raiz, DateTime.Now.ToString("yyyyMM"), DateTime.Now.ToString("dd"));
-
-        private static T Campo<T>(object o, string nome) =>
-            (T)o.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-
-        private static void Chamar(object o, string metodo) =>
-            o.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { o, EventArgs.Empty });
 
         private static EditorNFe Editor(int id)
         {

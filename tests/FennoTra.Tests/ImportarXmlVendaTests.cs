@@ -30,19 +30,8 @@ namespace FennoTra.Tests
             // A new number on every run: the stand-in authority remembers what it authorised.
             int numero = (int)(DateTime.Now.Ticks / TimeSpan.TicksPerSecond % 900000000) + 1;
 
-            var nfe = new ntNFe { Modelo = "HO" };
-            nfe.Serie.Value = 981;
-            nfe.Numero.Value = numero;
-            nfe.NaturezaOperacao.Value = "VENDA DE MERCADORIA";
-            nfe.Destinatario.CpfCnpj.Value = "39478512609";
-            nfe.Destinatario.CpfCnpj_Atualizar();
-            var item = new nfeItem(nfe);
-            nfe.Itens.Add(item);
-            FennoTra.Class.DAL.daoItensNFe.preencherItem("7896543200020", item);
-            item.CalculoAutomatico.Value = true;
-            item.CFOP = "5102";
-            item.QtdComercial = 2;
-            Assert.True(salvar.salvarNFeSQL(nfe));
+            var nfe = EmissaoTests.Nota(981, numero, "HO");
+            var item = nfe.Itens[0];
 
             Vinco.Start();
             for (int i = 0; i < 60 && !Vinco.Checkup(); i++) Thread.Sleep(500);

@@ -13,6 +13,7 @@ using FennoTra.Forms;
 using JetLojaDAL;
 using NtClass.Controls;
 using Xunit;
+using static FennoTra.Tests.Tela;
 using dao = JetLojaDAL.DAL.daoVendas;
 using Parametros = FennoTra.Forms.Parametros;
 
@@ -79,27 +80,6 @@ namespace FennoTra.Tests
             if (diasNota != null) v.dt_nota = DateTime.Now.AddDays(-diasNota.Value);
             using (var db = new Entities()) { db.Vendas.Add(v); db.SaveChanges(); }
             return v.id_Venda;
-        }
-
-        private static T Campo<T>(object o, string nome) =>
-            (T)o.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-
-        private static void Chamar(object o, string metodo, EventArgs e = null) =>
-            o.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { o, e ?? EventArgs.Empty });
-
-        /// <summary>Runs acao on the modal T once its loop runs; acao closes it. Dispose stops the wait.</summary>
-        private static System.Windows.Forms.Timer AoAbrir<T>(Action<T> acao) where T : Form
-        {
-            var relogio = new System.Windows.Forms.Timer { Interval = 200 };
-            relogio.Tick += (s, e) =>
-            {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && x.Modal);
-                if (f == null) return;
-                relogio.Stop();
-                acao(f);
-            };
-            relogio.Start();
-            return relogio;
         }
 
         private static frmPrincipal Principal()
