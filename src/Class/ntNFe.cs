@@ -513,6 +513,7 @@ namespace FennoTra.Class
                     return false;
                 }
 
+                autoPreenchimento.Preencher(it);
                 Itens.Add(it);
             }
             #endregion
@@ -699,6 +700,7 @@ namespace FennoTra.Class
                 daoMercadorias.CadastrarNovaMercadoria(io.CodBar, io.Descricao, io.ValorUnitario, io.Tipo, io.SiglaUnidade, null, io.CstIcms, io.Ncm);
             }
             var nItem = new nfeItem(this);
+            nItem.CalculoAutomatico.Value = true;
             daoItensNFe.preencherItem(io.CodBar, nItem);
             nItem.QtdComercial = io.Qtd;
             nItem.ValorComercial = io.ValorUnitario;

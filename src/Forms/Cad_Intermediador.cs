@@ -63,8 +63,8 @@ namespace FennoTra.Forms
             
             if (this.EditMode)
             {
-                // If the search tab was showing, this switch fires ntFrame1_Selected, which first
-                // loads the grid's selected row into intermediador.
+                // New and Edit have already shown the form tab (and loaded the grid's selected
+                // row), so no ntFrame1_Selected fires here while the search tab is removed.
                 this.ntFrame1.SelectedTab = this.tabPage1;
                 // Hiding the search tab keeps the user on the form until Save or Undo. The IndexOf
                 // guards keep Remove and Add from running twice.
@@ -88,6 +88,7 @@ namespace FennoTra.Forms
 
         private void cmdNew_Click(object sender, EventArgs e)
         {
+            this.ntFrame1.SelectedTab = this.tabPage1;
             this.EditMode = true;
             this.intermediador = null;
             AtualizarTela();
@@ -99,6 +100,7 @@ namespace FennoTra.Forms
         }
         private void cmdEdit_Click(object sender, EventArgs e)
         {
+            this.ntFrame1.SelectedTab = this.tabPage1;
             this.EditMode = true;
             AtualizarTela();
             this.txtNome.Focus();

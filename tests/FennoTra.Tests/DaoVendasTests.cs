@@ -50,6 +50,8 @@ namespace FennoTra.Tests
             d.Endereco.CEP.Value = "20040002";
             d.Endereco.cMunicipio.Value = "3304557";
             d.Endereco.UF.Value = "RJ";
+            d.LocalEntrega.CpfCnpj.Value = Cpf;
+            d.LocalEntrega.xMunicipio.Value = "RIO DE JANEIRO";
             nfe.autoPreenchimento.OperacaoFiscal = daoOperacoesFiscais.ListarOperacoesFiscais().First();
 
             var caderno = new nfeItem(nfe);
@@ -105,6 +107,12 @@ namespace FennoTra.Tests
             string auto = nfe.Informacoes.InformacaoAutomatica;
             Assert.False(string.IsNullOrWhiteSpace(auto));
 
+            // um movimento pré-NF-e (número -1) da série não conta na numeração
+            using (var db = new Entities())
+            {
+                db.Vendas.Add(new Vendas { Numero = -1, cod_sit = -1, Serie = Serie, Modelo = "55", dt_recebimento = DateTime.Now });
+                db.SaveChanges();
+            }
             Assert.True(fdao.salvarNFeSQL(nfe));
             Assert.Equal(1, nfe.Numero.Value);
             var v = dao.BuscarNFe("55", 1, Serie);
@@ -137,6 +145,7 @@ namespace FennoTra.Tests
                 c.Cobranca.Duplicatas.Select(x => x.NumeroDuplicata + " " + x.DataVencimento.ToString("yyyy-MM-dd") + " " + x.ValorDuplicata.ToString("0.00", CultureInfo.InvariantCulture)));
             Assert.Equal("F782", c.Cobranca.FaturaNumero.Value);
             Assert.Equal(ChaveRef, c.NotaRef.Single().ChaveNFe.Value);
+            Assert.Equal("RIO DE JANEIRO", cd.LocalEntrega.xMunicipio.Value);
 
             Assert.True(fdao.salvarNFeSQL(c));
             Assert.Equal(nfe.ID.Value, c.ID.Value);

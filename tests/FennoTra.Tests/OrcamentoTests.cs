@@ -110,6 +110,8 @@ namespace FennoTra.Tests
                 Assert.Equal(new object[] { "MARIA APARECIDA DOS SANTOS", "SP" }, new object[] { nfe.Destinatario.NomeRazao.Value, nfe.Destinatario.Endereco.UF.Value });
                 Assert.Equal(new[] { "7896543200013", "7896543200020" }, nfe.Itens.Select(i => i.codigo.Value));
                 Assert.Equal(new object[] { 10m, 2.50m, 18m }, new object[] { nfe.Itens[0].QtdComercial, nfe.Itens[0].ValorComercial, nfe.Itens[0].Imposto.IcmsNormal.AliquotaIcms.Value });
+                // itens do orçamento com cálculo automático e preenchimento fiscal, como os digitados (base já com o desconto rateado)
+                Assert.Equal(new object[] { "5102", 23.40m, 4.21m, 23.40m }, new object[] { nfe.Itens[0].CFOP, nfe.Itens[0].BcICMS, nfe.Itens[0].Imposto.IcmsNormal.Icms.Value, nfe.Itens[0].Imposto.Pis.BaseCalculo.Value });
                 Assert.Equal(74.80m, nfe.Cobranca.Pagamentos.Sum(p => p.Valor));
                 Assert.Equal(new object[] { "1", "JOSE CARLOS VENDEDOR" }, new object[] { nfe.CodVendedor.Value.TrimStart('0'), nfe.NomeVendedor.Value });
                 Assert.Equal(4.80m, nfe.Cobranca.Desconto.Value);

@@ -325,6 +325,16 @@ namespace FennoTra.Tests
                 Chamar(c, "cmdDelete_Click");
                 Assert.Null(doBanco());
                 Assert.DoesNotContain(Campo<ntGrid>(c, "ntGrid1").Rows.Cast<DataGridViewRow>(), r => ((Intermediador)r.DataBoundItem).Id_Intermed == id);
+
+                // Novo com a aba de pesquisa à vista e uma linha escolhida: um intermediador vazio, salvo como outra linha
+                Campo<ntGrid>(c, "ntGrid1").Rows.Cast<DataGridViewRow>().Single(r => ((Intermediador)r.DataBoundItem).Id_Intermed == 1).Selected = true;
+                Chamar(c, "cmdNew_Click");
+                Application.DoEvents();
+                Assert.Equal("", Campo<ntText>(c, "txtNome").Text);
+                Campo<ntText>(c, "txtNome").Text = nome;
+                Chamar(c, "cmdSave_Click");
+                Assert.NotEqual(1, c.intermediador.Id_Intermed);
+                Assert.Equal("MARKETPLACE EXEMPLO LTDA", JetLojaDAL.DAL.daoIntermediador.Listar().Single(i => i.Id_Intermed == 1).Nome);
                 Chamar(c, "cmdExit_Click");
                 Assert.Null(c.intermediador);
             }

@@ -71,12 +71,12 @@ namespace JetLojaDAL.DAL
             return v;
         }
 
-        /// <summary>Maior número usado no modelo e série (0 se nenhum).</summary>
+        /// <summary>Maior número usado no modelo e série (0 se nenhum); pré-NF-e (número -1) não conta.</summary>
         public static int UltimaNota(string modelo, string serie)
         {
             string s = daoUtil.Serie(serie);
             using (Entities db = new Entities())
-                return db.Vendas.Where(v => v.Modelo == modelo && v.Serie == s).Max(v => (int?)v.Numero) ?? 0;
+                return db.Vendas.Where(v => v.Modelo == modelo && v.Serie == s && v.Numero > 0).Max(v => (int?)v.Numero) ?? 0;
         }
 
         public static bool NotaJaExiste(string modelo, string serie, int numero)

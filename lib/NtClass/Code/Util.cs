@@ -82,7 +82,11 @@ namespace NtClass.Code
             if (Environment.OSVersion.Platform == PlatformID.Win32NT)
                 System.Diagnostics.Process.Start(alvo);
             else
+            {
+                // A file or folder goes with its full path: xdg-open reads "C:/..." as an address.
+                if (System.IO.File.Exists(alvo) || System.IO.Directory.Exists(alvo)) alvo = System.IO.Path.GetFullPath(alvo);
                 System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + alvo + "\"") { UseShellExecute = false });
+            }
         }
     }
 }

@@ -201,6 +201,7 @@ namespace FennoTra.Class.DAL
                 oNfe.Destinatario.LocalEntrega.Numero.Value = venda.VendaCliente.Entrega_Numero ?? "";
                 oNfe.Destinatario.LocalEntrega.Telefone.Value = venda.VendaCliente.Entrega_Telefone ?? "";
                 oNfe.Destinatario.LocalEntrega.UF.Value = venda.VendaCliente.Entrega_UF ?? "";
+                oNfe.Destinatario.LocalEntrega.xMunicipio.Value = venda.VendaCliente.Entrega_Cidade ?? "";
             }
             //Itens
             if (venda.VendaItens.Count != 0)
