@@ -10,9 +10,8 @@ namespace JetLojaDAL
     /// Configurações guardadas na tabela "Parametros" ("Chave" varchar(100) PK, "Valor" text).
     /// Cada Valor é lido do banco a cada get e gravado (insert ou update) a cada set; números são
     /// gravados em cultura invariante ("0.65") e bool como "True"/"False".
-    /// O argumento bool dos construtores é "porTerminal": com true a chave vale só para este
-    /// computador (gravada como chave + "@" + nome da máquina); com false (todas as chamadas do
-    /// programa) a chave é a mesma para todos.
+    /// O argumento bool dos construtores ("porTerminal", false em todas as chamadas do programa)
+    /// é ignorado: a chave é a mesma para todos os computadores.
     /// </summary>
     public class ParametrosSQL
     {
@@ -37,11 +36,6 @@ namespace JetLojaDAL
             }
         }
 
-        private static string Chave(string chave, bool porTerminal)
-        {
-            return porTerminal ? chave + "@" + Environment.MachineName : chave;
-        }
-
         public class ParametroSQL_string
         {
             private readonly string chave;
@@ -49,7 +43,7 @@ namespace JetLojaDAL
 
             public ParametroSQL_string(string chave, bool porTerminal, string padrao = null)
             {
-                this.chave = Chave(chave, porTerminal);
+                this.chave = chave;
                 this.padrao = padrao;
             }
 
@@ -68,7 +62,7 @@ namespace JetLojaDAL
 
             public ParametroSQL_int(string chave, bool porTerminal, int padrao = 0)
             {
-                this.chave = Chave(chave, porTerminal);
+                this.chave = chave;
                 this.padrao = padrao;
             }
 
@@ -90,7 +84,7 @@ namespace JetLojaDAL
 
             public ParametroSQL_bool(string chave, bool porTerminal, bool padrao = false)
             {
-                this.chave = Chave(chave, porTerminal);
+                this.chave = chave;
                 this.padrao = padrao;
             }
 
@@ -112,7 +106,7 @@ namespace JetLojaDAL
 
             public ParametroSQL_decimal(string chave, bool porTerminal, decimal padrao = 0)
             {
-                this.chave = Chave(chave, porTerminal);
+                this.chave = chave;
                 this.padrao = padrao;
             }
 

@@ -90,9 +90,9 @@ namespace Vinco.iContNFe.NFeIntegratorInterOp
         public FonteDeDados(string stringNpgsql) { this.stringNpgsql = stringNpgsql; }
 
         /// <summary>
-        /// Converte "Driver={PostgreSQL Unicode};Server=…;Port=…;Database=…;Uid=…;Pwd=…;" (ou uma
-        /// string já no formato do Npgsql) numa string do Npgsql. Valores entre chaves podem
-        /// conter ';'. O Driver e chaves desconhecidas são ignorados.
+        /// Converte "Driver={PostgreSQL Unicode};Server=…;Port=…;Database=…;Uid=…;Pwd=…;" numa
+        /// string do Npgsql. Valores entre chaves podem conter ';'. O Driver e chaves desconhecidas
+        /// são ignorados.
         /// </summary>
         public static string ConverterStringOdbc(string odbc)
         {
@@ -103,17 +103,17 @@ namespace Vinco.iContNFe.NFeIntegratorInterOp
                 string valor = par.Value;
                 switch (chave)
                 {
-                    case "server": case "servername": case "host": case "data source": case "address":
+                    case "server":
                         b.Host = valor; break;
                     case "port":
                         int porta;
                         if (int.TryParse(valor, out porta)) b.Port = porta;
                         break;
-                    case "database": case "initial catalog": case "dbname":
+                    case "database":
                         b.Database = valor; break;
-                    case "uid": case "user id": case "user": case "username": case "user name":
+                    case "uid":
                         b.Username = valor; break;
-                    case "pwd": case "password":
+                    case "pwd":
                         b.Password = valor; break;
                 }
             }

@@ -142,7 +142,7 @@ namespace Vinco.iContNFe.NFeIntegratorInterOp
                         DataRecebimento = Formato.DataPrograma(agora), XMLProc = xml
                     };
                 }
-            }, motivo => new RetornoAutorizar { cStat = 0, xMotivo = motivo });
+            });
         }
 
         /// <summary>
@@ -179,7 +179,7 @@ namespace Vinco.iContNFe.NFeIntegratorInterOp
                         XMLProc = xml
                     };
                 }
-            }, motivo => new RetornoAutorizar { cStat = 0, xMotivo = motivo });
+            });
         }
 
         /// <summary>
@@ -209,7 +209,7 @@ namespace Vinco.iContNFe.NFeIntegratorInterOp
                         RegistroSefaz.Data(canc, "dhRegEvento"), "Cancelamento registrado", Formato.DataPrograma);
                     return Recebida(101, "Cancelamento de NF-e homologado", ch, prot, evento);
                 }
-            }, motivo => new Recebida { CStat = 0, Mensagem = motivo });
+            });
         }
 
         private Recebida Recebida(int cStat, string xMotivo, string chave, XElement prot, XElement evento)
@@ -272,7 +272,7 @@ namespace Vinco.iContNFe.NFeIntegratorInterOp
                         ProcEventoNFe = xml, dhRegEvento = Formato.DataPrograma(agora)
                     };
                 }
-            }, motivo => new RetornoEvento { cStat = "", xMotivo = motivo });
+            });
         }
 
         /// <summary>
@@ -327,7 +327,7 @@ namespace Vinco.iContNFe.NFeIntegratorInterOp
                     EscreverArquivo(string.IsNullOrWhiteSpace(enderecoEvento) ? EnderecoCCe : enderecoEvento, idEvento.Substring(2) + "-procEventoNFe.xml", xml);
                     return new RetornoCCe { cStat = "135", xMotivo = "Evento registrado e vinculado a NF-e", Id = idEvento, nProt = nProt, ProcEventoNFe = xml, PDF = null };
                 }
-            }, motivo => new RetornoCCe { cStat = "", xMotivo = motivo });
+            });
         }
 
         private static Linha LerVendaDoEvento(FonteDeDados fonte, int? idVenda)
@@ -392,7 +392,7 @@ namespace Vinco.iContNFe.NFeIntegratorInterOp
                         DataRecebimento = Formato.DataPrograma(agora)
                     };
                 }
-            }, motivo => new RetornoInutilizar { cStat = 0, xMotivo = motivo });
+            });
         }
 
         #endregion
@@ -426,7 +426,7 @@ namespace Vinco.iContNFe.NFeIntegratorInterOp
                 if (gravados == 0)
                     throw new ApplicationException("O arquivo " + arquivoZip + " não contém certificados (" + string.Join(", ", extensoesCertificado) + ").");
                 return null;
-            }, motivo => null);
+            });
         }
 
         #endregion
@@ -450,28 +450,19 @@ namespace Vinco.iContNFe.NFeIntegratorInterOp
         }
 
         /// <summary>
-        /// Roda a operação com a lista de erros limpa. Com Throwable as exceções seguem para quem
-        /// chamou; sem ele viram uma entrada de GetErroXSD e uma resposta sem cStat.
+        /// Roda a operação com a lista de erros limpa; as exceções seguem para quem chamou (o
+        /// programa sempre liga Throwable).
         /// </summary>
-        private T Executar<T>(Func<T> operacao, Func<string, T> falha)
+        private T Executar<T>(Func<T> operacao)
         {
             errosXsd.Clear();
-            try
-            {
-                return operacao();
-            }
-            catch (Exception ex) when (!throwable)
-            {
-                errosXsd.Add(new ErroXSD("Integrador NF-e", ex.Message));
-                return falha(ex.Message);
-            }
+            return operacao();
         }
 
         private FonteDeDados Fonte()
         {
             string s;
-            if (!fontes.TryGetValue("Retaguarda", out s))
-                s = fontes.Values.LastOrDefault();
+            fontes.TryGetValue("Retaguarda", out s);
             if (string.IsNullOrWhiteSpace(s))
                 throw new ApplicationException("Fonte de dados \"Retaguarda\" não definida (AlterarStringDeConexaoDaFonteDeDados).");
             return new FonteDeDados(FonteDeDados.ConverterStringOdbc(s));

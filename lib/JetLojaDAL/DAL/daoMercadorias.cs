@@ -9,8 +9,7 @@ namespace JetLojaDAL.DAL
     {
         /// <summary>
         /// Item pelo código de barras, desanexado, com Mercadoria, Unidade e Aliquota; null se não
-        /// houver. Com <paramref name="buscarReferencia"/> true, um código não achado é procurado
-        /// também na referência do item.
+        /// houver. <paramref name="buscarReferencia"/> (false em todas as chamadas) é ignorado.
         /// </summary>
         public static M_Item BuscaCodigoSQL(string codbar, bool buscarReferencia)
         {
@@ -22,8 +21,6 @@ namespace JetLojaDAL.DAL
                     .Include(i => i.Mercadoria).ThenInclude(m => m.Unidade)
                     .Include(i => i.Mercadoria).ThenInclude(m => m.Aliquota);
                 M_Item item = itens.Where(i => i.codbar == codigo).FirstOrDefault();
-                if (item == null && buscarReferencia)
-                    item = itens.Where(i => i.referencia == codigo).OrderBy(i => i.codbar).FirstOrDefault();
                 return item;
             }
         }

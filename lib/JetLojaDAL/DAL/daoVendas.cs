@@ -135,8 +135,8 @@ namespace JetLojaDAL.DAL
         }
 
         /// <summary>
-        /// Apaga a nota e seus filhos, só se a situação dela for "Digitação" ou "Rejeitada" (a
-        /// mesma regra da tela principal); devolve false se não apagou.
+        /// Apaga a nota e seus filhos (a tela principal confere antes se a situação é "Digitação"
+        /// ou "Rejeitada"); devolve false se não a achou.
         /// </summary>
         public static bool ExcluirNFe(int idVenda)
         {
@@ -144,10 +144,6 @@ namespace JetLojaDAL.DAL
             {
                 Vendas v = db.Vendas.Where(x => x.id_Venda == idVenda).FirstOrDefault();
                 if (v == null) return false;
-                pocoNFe situacao = new pocoNFe();
-                situacao.SetSituacao(v.cod_sit ?? 0, db.VendasCancelamento.Where(c => c.IdNotaCancelada == idVenda)
-                    .OrderBy(c => c.ID).Select(c => c.IdCancelamento).FirstOrDefault());
-                if (situacao.Situacao != "Digitação" && situacao.Situacao != "Rejeitada") return false;
                 db.Vendas.Remove(v);
                 db.SaveChanges();
                 return true;

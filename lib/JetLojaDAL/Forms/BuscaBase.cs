@@ -109,13 +109,6 @@ namespace JetLojaDAL.Forms
                 case Keys.Escape:
                     Close();
                     return true;
-                case Keys.Down:
-                    if (txtFiltro.Focused)
-                    {
-                        grdBusca.Focus();
-                        return true;
-                    }
-                    break;
             }
             return base.ProcessCmdKey(ref msg, keyData);
         }

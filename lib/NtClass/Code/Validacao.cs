@@ -17,19 +17,11 @@ namespace NtClass.Code
             return cpf[9] == DigitoCpfCnpj(cpf, 9, 10) && cpf[10] == DigitoCpfCnpj(cpf, 10, 11);
         }
 
-        /// <summary>
-        /// Also accepts the alphanumeric CNPJ: the first 12 positions may be letters A-Z, which
-        /// count as their character code minus 48, and the two check digits are numbers.
-        /// </summary>
         public static bool IsCnpj(string cnpj)
         {
             if (cnpj == null || cnpj.Length != 14) return false;
-            for (int i = 0; i < 14; i++)
-            {
-                char c = cnpj[i];
-                bool digito = c >= '0' && c <= '9';
-                if (!digito && (i >= 12 || c < 'A' || c > 'Z')) return false;
-            }
+            foreach (char c in cnpj)
+                if (c < '0' || c > '9') return false;
             if (cnpj.Trim(cnpj[0]).Length == 0) return false;
 
             return cnpj[12] == DigitoCpfCnpj(cnpj, 12, 9) && cnpj[13] == DigitoCpfCnpj(cnpj, 13, 9);
