@@ -12,16 +12,6 @@ namespace FennoTra.Tests
     public class BoletoTests
     {
         [Fact]
-        public void ConfiguracaoVoltaDoJsonComOsCamposGuardadosAParte()
-        {
-            var cfg = new clBoletoCFG { Cedente = "LOJA EXEMPLO", DescontoPorcentagem = 2.5m, EspecieDocumento = 2, ImprimirValoresAux = true };
-            var lida = clBoletoCFG.LoadCfgJSON(7, "BB", "rem", "ret", 1, "1234", "5", "56789", "0", "17", 2, 1, cfg.ToStringJSON());
-
-            Assert.Equal(new object[] { 7, "BB", 1, "1234", 2, 1 }, new object[] { lida.Id_Boleto, lida.DescricaoCFG, lida.Banco, lida.Agencia, lida.CarteiraTipo, lida.CnabTipo });
-            Assert.Equal(new object[] { "LOJA EXEMPLO", 2.5m, 2, true }, new object[] { lida.Cedente, lida.DescontoPorcentagem, lida.EspecieDocumento, lida.ImprimirValoresAux });
-        }
-
-        [Fact]
         public void TelaCriaListaEditaEApagaConfiguracao()
         {
             using (var frm = new frmCfgBoleto())

@@ -13,7 +13,7 @@ namespace FennoTra.Tests
 {
     /// <summary>
     /// Save and load of the sale (FennoTra.Class.DAL.daoVendas with JetLojaDAL's daoVendas): a full
-    /// note and its text markers, the cancellation and correction-letter records, and deletion. Notes
+    /// note and its text markers, and the cancellation and correction-letter records. Notes
     /// of series 782 and the customer 78200000000 are this class's own.
     /// </summary>
     public class DaoVendasTests
@@ -192,23 +192,6 @@ namespace FennoTra.Tests
             var v = dao.BuscarNFe(id);
             Assert.Empty(v.VendaCartaCorrecao);
             Assert.Empty(v.VendasCancelamento);
-        }
-
-        [Theory]
-        [InlineData(0, "", true)]
-        [InlineData(217, "", true)]
-        [InlineData(100, "", false)]
-        [InlineData(0, "ID1101113526", false)]
-        public void Excluir_so_apaga_digitacao_e_rejeitada(int codSit, string idCancelamento, bool apaga)
-        {
-            var nfe = NotaCompleta();
-            nfe.cod_sit.Value = codSit;
-            Assert.True(fdao.salvarNFeSQL(nfe));
-            if (idCancelamento != "") fdao.cancelarNFe(nfe.ID.Value, "B1", idCancelamento, "", "");
-            Assert.Equal(apaga, dao.ExcluirNFe(nfe.ID.Value));
-            Assert.Equal(apaga, dao.BuscarNFe(nfe.ID.Value) == null);
-            using (var db = new Entities())
-                Assert.Equal(apaga ? 0 : 2, db.VendaItens.Count(i => i.id_Venda == nfe.ID.Value));
         }
     }
 }

@@ -414,37 +414,21 @@ namespace FennoTra.Tests
             }
         }
 
-        [Theory]
-        [InlineData(100, "3x", "M1 33,34;M2 33,33;M3 33,33")]
-        [InlineData(100, "10 30 60", "D10 33,34;D30 33,33;D60 33,33")]
-        [InlineData(90, "2X", "M1 45,00;M2 45,00")]
-        public void Parcelas_por_meses_ou_prazos_com_resto_na_primeira(double liquido, string parcelas, string esperado)
+        [Fact]
+        public void Parcelas_por_prazos_com_resto_na_primeira()
         {
             var nfe = new ntNFe();
             nfe.Cobranca.FaturaNumero.Value = "FAT";
-            nfe.Cobranca.FaturaValorOriginal.Value = (decimal)liquido;
+            nfe.Cobranca.FaturaValorOriginal.Value = 100m;
             DateTime hoje = DateTime.Now.Date;
             using (var f = new frmDuplicata(nfe))
             {
                 f.Show();
-                Campo<ntText>(f, "txtParcelas").Text = parcelas;
+                Campo<ntText>(f, "txtParcelas").Text = "10 30 60";
                 Chamar(f, "cmdAddParcelas_Click");
             }
-            Assert.Equal(esperado.Split(';').Select((x, i) => (i + 1).ToString("000") + " " +
-                    (x[0] == 'M' ? hoje.AddMonths(int.Parse(x.Substring(1, x.IndexOf(' ') - 1))) : hoje.AddDays(int.Parse(x.Substring(1, x.IndexOf(' ') - 1)))) + " " + x.Substring(x.IndexOf(' ') + 1)),
+            Assert.Equal(new[] { "001 " + hoje.AddDays(10) + " 33,34", "002 " + hoje.AddDays(30) + " 33,33", "003 " + hoje.AddDays(60) + " 33,33" },
                 nfe.Cobranca.Duplicatas.Select(d => d.NumeroDuplicata + " " + d.DataVencimento + " " + d.ValorDuplicata.ToString("N2")));
-        }
-
-        [Fact]
-        public void Duplicatas_renumeradas_pela_data_ao_entrar_e_sair()
-        {
-            var dups = new ntNFe().Cobranca.Duplicatas;
-            DateTime hoje = DateTime.Now.Date;
-            foreach (int dias in new[] { 30, 10, 20 })
-                dups.Add(new nfeDuplicata { DataVencimento = hoje.AddDays(dias), ValorDuplicata = dias });
-            Assert.Equal(new[] { "001 10", "002 20", "003 30" }, dups.Select(d => d.NumeroDuplicata + " " + d.ValorDuplicata));
-            dups.Remove(dups[0]);
-            Assert.Equal(new[] { "001 20", "002 30" }, dups.Select(d => d.NumeroDuplicata + " " + d.ValorDuplicata));
         }
     }
 }

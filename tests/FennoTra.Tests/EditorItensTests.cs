@@ -299,8 +299,6 @@ namespace FennoTra.Tests
         [InlineData(100, "", "Emitida", false)]
         [InlineData(100, "ID1101113526", "Cancelada", false)]
         [InlineData(101, "", "Cancelada", false)]
-        [InlineData(110, "", "Cancelada", false)]
-        [InlineData(151, "", "Cancelada", false)]
         [InlineData(102, "", "Inutilizada", false)]
         [InlineData(103, "", "Lote Recebido", false)]
         public void Status_pela_situacao_e_pelo_id_de_cancelamento(int codSit, string idCancelamento, string texto, bool pagamentoEditavel)

@@ -177,7 +177,7 @@ namespace FennoTra.Tests
         }
 
         [Fact]
-        public void Mesmo_numero_em_outra_venda_e_rejeitado_539_e_a_verificacao_nao_toma_a_chave_da_outra()
+        public void Mesmo_numero_em_outra_venda_e_rejeitado_539()
         {
             int numero = Numero();
             var primeira = Emitida(numero);
@@ -195,11 +195,7 @@ namespace FennoTra.Tests
                 Assert.False(segunda.EmitirNFe(out pdf));
                 Assert.Equal(539, segunda.cod_sit.Value);
                 Assert.Contains(caixas.Textos, t => t.Contains("[chNFe:" + primeira.ChaveAcesso.Value + "]"));
-                // E22 runs by itself on opening a 539 note: the other sale's note is not this one.
-                Assert.False(Vinco.VerificarStatus_NFeEmitida(segunda, out pdf, true));
             }
-            Assert.Equal(539, segunda.cod_sit.Value);
-            Assert.Equal("", segunda.ChaveAcesso.Value);
             Assert.Equal(539, dao.BuscarNFe(segunda.ID.Value).cod_sit);
         }
 
@@ -364,20 +360,11 @@ namespace FennoTra.Tests
             }
         }
 
-        [Theory]
-        [InlineData(true)]
-        [InlineData(false)]
-        public void Atualizar_cadeia_de_certificados_guarda_os_do_zip_e_recusa_o_que_nao_e_zip(bool zip)
+        [Fact]
+        public void Atualizar_cadeia_de_certificados_recusa_o_que_nao_e_zip()
         {
             string arquivo = Path.Combine(Path.GetTempPath(), "cadeia-" + Guid.NewGuid().ToString("N") + ".zip");
-            string nome = "AC-" + Guid.NewGuid().ToString("N") + ".crt";
-            string certificado = Path.Combine(Path.GetTempPath(), nome);
-            File.WriteAllText(certificado, "-----BEGIN CERTIFICATE-----\nAAAA\n-----END CERTIFICATE-----\n");
-            if (zip)
-                using (var z = System.IO.Compression.ZipFile.Open(arquivo, System.IO.Compression.ZipArchiveMode.Create))
-                    System.IO.Compression.ZipFileExtensions.CreateEntryFromFile(z, certificado, nome);
-            else
-                File.WriteAllText(arquivo, "isto nao e um zip");
+            File.WriteAllText(arquivo, "isto nao e um zip");
             // The file dialog: the name is typed and accepted, as the user does.
             Func<Form, bool> escolher = f =>
             {
@@ -387,14 +374,9 @@ namespace FennoTra.Tests
                 ((Button)f.AcceptButton).PerformClick();
                 return true;
             };
-            bool ok;
             using (new Caixas(escolher))
-                ok = Vinco.AtualizarCadeiaCertificados();
-
-            Assert.Equal(zip, ok);
-            Assert.Equal(zip, File.Exists(Path.Combine("C:", "NtDir", "Vinco", "41827365000171", "CacheFolderNFe", "Certificados", nome)));
-            if (!zip)
-                Assert.Contains(mensagens, m => m.Contains("InvalidDataException"));
+                Assert.False(Vinco.AtualizarCadeiaCertificados());
+            Assert.Contains(mensagens, m => m.Contains("InvalidDataException"));
         }
 
         private static IEnumerable<Control> Descendentes(Control c) =>

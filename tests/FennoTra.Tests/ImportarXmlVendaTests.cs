@@ -1,13 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
-using FennoTra.Class;
+using System.Windows.Forms;
 using FennoTra.Forms;
 using JetLojaDAL;
 using Xunit;
 using dao = JetLojaDAL.DAL.daoVendas;
-using salvar = FennoTra.Class.DAL.daoVendas;
+using static FennoTra.Tests.Tela;
 
 namespace FennoTra.Tests
 {
@@ -21,7 +22,8 @@ namespace FennoTra.Tests
         [Fact]
         public void Xml_emitido_volta_como_nota_emitida_da_lista()
         {
-            ntClass.Forms.Message_Box.RespostaAutomatica = m => true;
+            var mensagens = new List<string>();
+            ntClass.Forms.Message_Box.RespostaAutomatica = m => { mensagens.Add(m); return true; };
             using (var db = new Entities())
             {
                 db.Vendas.RemoveRange(db.Vendas.Where(v => v.Modelo == "HO" && v.Serie == "981"));
@@ -46,10 +48,17 @@ namespace FennoTra.Tests
                 db.SaveChanges();
             }
 
-            ntNFe importada = ImportarXmlVenda.LerXml(arquivo);
-            Assert.NotNull(importada);
-            Assert.False(dao.NotaJaExiste("HO", "981", numero));
-            Assert.True(salvar.salvarNFeSQL(importada));
+            // The file as the dialog hands it to the form, then Importar.
+            Action importar = () =>
+            {
+                using (var f = new ImportarXmlVenda())
+                {
+                    f.Show();
+                    Campo<Control>(f, "txtArquivo").Text = arquivo;
+                    Chamar(f, "cmdImportar_Click");
+                }
+            };
+            importar();
 
             var linha = dao.ListarNFes("HO", "981", 0).Single(p => p.Numero == numero);
             Assert.Equal("Emitida", linha.Situacao);
@@ -70,7 +79,9 @@ namespace FennoTra.Tests
             Assert.Equal(item.Imposto.Pis.Valor.Value, it.PIS_VL);
             Assert.Equal(item.Imposto.Cofins.Valor.Value, it.COFINS_VL);
             // Importing the file again is refused by the form: the note now exists.
-            Assert.True(dao.NotaJaExiste("HO", "981", numero));
+            importar();
+            Assert.Single(dao.ListarNFes("HO", "981", 0), p => p.Numero == numero);
+            Assert.EndsWith("já existe", mensagens.Last());
         }
 
         [Fact]

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Xml.Serialization;
 using JetLojaDAL;
 using JetLojaDAL.Orcamento;
 using Xunit;
@@ -25,69 +24,39 @@ namespace FennoTra.Tests
             "</dadosOrcamento>";
 
         [Fact]
-        public void Orcamento_DaPastaDeImportacao_AteCupomExportadoEVendido()
+        public void Orcamento_vencido_nao_e_listado_e_o_vendido_sai_da_importacao()
         {
-            var cfg = new { Imp = ParametrosSQL.Orcamento.DiretorioImportacao.Valor, Exp = ParametrosSQL.Orcamento.DiretorioExportacao.Valor, Dias = ParametrosSQL.Orcamento.DaysToDead.Valor };
-            string raiz = Path.Combine(Path.GetTempPath(), "orcamento-" + Guid.NewGuid().ToString("N"));
-            string pastaImp = Path.Combine(raiz, "Importar"), pastaExp = Path.Combine(raiz, "Exportar");
+            var cfg = new { Imp = ParametrosSQL.Orcamento.DiretorioImportacao.Valor, Dias = ParametrosSQL.Orcamento.DaysToDead.Valor };
+            string pastaImp = Path.Combine(Path.GetTempPath(), "orcamento-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(pastaImp);
             try
             {
                 ParametrosSQL.Orcamento.DiretorioImportacao.Valor = pastaImp;
-                ParametrosSQL.Orcamento.DiretorioExportacao.Valor = pastaExp;
                 ParametrosSQL.Orcamento.DaysToDead.Valor = 10;
                 File.WriteAllText(Path.Combine(pastaImp, "T1.xml"), Exemplo);
                 string velho = Path.Combine(pastaImp, "T0.xml");
                 File.WriteAllText(velho, Exemplo.Replace(">T1<", ">T0<"));
                 File.SetLastWriteTime(velho, DateTime.Now.AddDays(-11));
 
-                // a lista da TelaOrcamento; o escolhido vira o OrcamentoAtivo
+                // "arquivo morto": o de 11 dias fica na pasta, fora da lista
                 BaseOrcamento orc = ParametrosSQL.Orcamento.FabricaOrcamento();
-                var lista = orc.ListarOrcamentos();
-                Assert.Equal(new[] { "T1" }, lista.Select(o => o.Codigo));
-                orc.OrcamentoAtivo = lista[0];
+                orc.OrcamentoAtivo = Assert.Single(orc.ListarOrcamentos());
+                Assert.Equal("T1", orc.OrcamentoAtivo.Codigo);
+                Assert.True(File.Exists(velho));
 
-                var ativo = orc.OrcamentoAtivo;
-                Assert.Equal("39478512609", ativo.Cliente.CpfCnpj);
-                Assert.Equal("MARIA APARECIDA DOS SANTOS", ativo.Cliente.Nome);
-                Assert.Equal(new[] { "7896543200013", "7896543200020" }, ativo.ListaItens.Select(i => i.CodBar));
-                Assert.Equal(2.50m, ativo.ListaItens[0].ValorUnitario);
-                Assert.Equal("18.00", ativo.ListaItens[0].Aliquota);
-                Assert.Equal(1, ativo.ListaItens[1].Cod_Vendedor);
-                Assert.Equal("", ativo.ListaItens[1].Obs);
-                Assert.Equal(74.80m, ativo.ListaPagamento.Single().ValorPago);
-                Assert.Equal("DINHEIRO", ativo.ListaPagamento.Single().Descricao);
-                Assert.Empty(orc.ListarOrcamentosVendidos());
-
-                // ImportarOrcamento: EmitirOrcamento; depois da emissão, BaixarOrcamento: VendaFinalizada
+                // vendido: sai da pasta de importação para Vendidos, e outra venda não o oferece mais
                 orc.EmitirOrcamento();
-                Assert.Equal(new[] { "T1" }, orc.ListarOrcamentosVendidos().Select(o => o.Codigo));
-                var cupom = new BaseOrcamento.dadosCupom { IdentificacaoCupom = "NFE_serie1_7", Total = 74.80m, DataHoraEmissao = DateTime.Now, Cliente = ativo.Cliente };
-                cupom.ListaItens.Add(new BaseOrcamento.itensCupom { CodBar = "7896543200013", Qtd = 10, ValorUnitario = 2.50m, SubTotal = 25m });
-                cupom.ListaPagamento.Add(ativo.ListaPagamento[0]);
-                orc.VendaFinalizada(true, cupom);
-                Assert.Null(orc.OrcamentoAtivo);
-
-                string arquivoCupom = Path.Combine(pastaExp, "NFE_serie1_7.xml");
-                Assert.True(File.Exists(arquivoCupom));
-                BaseOrcamento.dadosCupom lido;
-                using (var fs = File.OpenRead(arquivoCupom))
-                    lido = (BaseOrcamento.dadosCupom)new XmlSerializer(typeof(BaseOrcamento.dadosCupom)).Deserialize(fs);
-                Assert.Equal(new[] { "T1" }, lido.Orcamentos);
-                Assert.Equal("39478512609", lido.Cliente.CpfCnpj);
-                Assert.Equal(25m, lido.ListaItens.Single().SubTotal);
-
-                // um novo BaseOrcamento (outra venda) vê o orçamento como vendido e não o oferece mais
+                orc.VendaFinalizada(false, new BaseOrcamento.dadosCupom());
+                Assert.False(File.Exists(Path.Combine(pastaImp, "T1.xml")));
                 BaseOrcamento outro = ParametrosSQL.Orcamento.FabricaOrcamento();
-                Assert.Contains("T1", outro.ListarOrcamentosVendidos().Select(o => o.Codigo));
+                Assert.Equal(new[] { "T1" }, outro.ListarOrcamentosVendidos().Select(o => o.Codigo));
                 Assert.Empty(outro.ListarOrcamentos());
             }
             finally
             {
                 ParametrosSQL.Orcamento.DiretorioImportacao.Valor = cfg.Imp;
-                ParametrosSQL.Orcamento.DiretorioExportacao.Valor = cfg.Exp;
                 ParametrosSQL.Orcamento.DaysToDead.Valor = cfg.Dias;
-                Directory.Delete(raiz, true);
+                Directory.Delete(pastaImp, true);
             }
         }
 

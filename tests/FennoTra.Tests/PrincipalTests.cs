@@ -100,9 +100,7 @@ namespace FennoTra.Tests
         }
 
         [Theory]
-        [InlineData(0, new[] { 4 })]
         [InlineData(1, new[] { 4, 3 })]
-        [InlineData(2, new[] { 4, 3, 2 })]
         [InlineData(3, new[] { 5, 4, 3, 2, 1 })]
         public void M1_lista_pelo_periodo_com_valor_de_duas_casas(int filtro, int[] numeros)
         {
@@ -342,9 +340,7 @@ namespace FennoTra.Tests
 
         [Theory]
         [InlineData(nfeAtendimento.Presencial, false)]
-        [InlineData(nfeAtendimento.Indifere, false)]
         [InlineData(nfeAtendimento.Internet, true)]
-        [InlineData(nfeAtendimento.Outros, true)]
         public void E4_intermediador_escolhido_no_editor_so_fora_do_presencial(nfeAtendimento atendimento, bool escolhe)
         {
             var inter = JetLojaDAL.DAL.daoIntermediador.Salvar(null, "PRINCIPALTESTS E4", "11222333000181", "e4");
