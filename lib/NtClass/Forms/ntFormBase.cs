@@ -58,6 +58,16 @@ namespace NtClass.Forms
         }
 
         /// <summary>
+        /// A dialog shown without a using is finalized at exit; Mono's Form.Dispose(false) then
+        /// detaches it from its owner and lays the owner out on the finalizer thread, which fails
+        /// once the owner's fonts are gone. Only an explicit Dispose does that work.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) base.Dispose(disposing);
+        }
+
+        /// <summary>
         /// Enter moves to the next field and Shift+Enter to the previous one, except in buttons,
         /// multi-line text boxes and grids, which keep their own Enter.
         /// </summary>
