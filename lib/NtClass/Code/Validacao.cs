@@ -8,23 +8,24 @@ namespace NtClass.Code
     {
         public static bool IsCpf(string cpf)
         {
-            if (cpf == null || cpf.Length != 11) return false;
-            foreach (char c in cpf)
-                if (c < '0' || c > '9') return false;
-            // Repeated digits (000.000.000-00, 111...) pass the arithmetic but are not valid CPFs.
-            if (cpf.Trim(cpf[0]).Length == 0) return false;
-
-            return cpf[9] == DigitoCpfCnpj(cpf, 9, 10) && cpf[10] == DigitoCpfCnpj(cpf, 10, 11);
+            return SoDigitos(cpf, 11) && cpf[9] == DigitoCpfCnpj(cpf, 9, 10) && cpf[10] == DigitoCpfCnpj(cpf, 10, 11);
         }
 
         public static bool IsCnpj(string cnpj)
         {
-            if (cnpj == null || cnpj.Length != 14) return false;
-            foreach (char c in cnpj)
-                if (c < '0' || c > '9') return false;
-            if (cnpj.Trim(cnpj[0]).Length == 0) return false;
+            return SoDigitos(cnpj, 14) && cnpj[12] == DigitoCpfCnpj(cnpj, 12, 9) && cnpj[13] == DigitoCpfCnpj(cnpj, 13, 9);
+        }
 
-            return cnpj[12] == DigitoCpfCnpj(cnpj, 12, 9) && cnpj[13] == DigitoCpfCnpj(cnpj, 13, 9);
+        /// <summary>
+        /// Only digits, in the given length, and not all the same: repeated digits (000.000.000-00,
+        /// 111...) pass the arithmetic but are not valid documents.
+        /// </summary>
+        private static bool SoDigitos(string documento, int tamanho)
+        {
+            if (documento == null || documento.Length != tamanho) return false;
+            foreach (char c in documento)
+                if (c < '0' || c > '9') return false;
+            return documento.Trim(documento[0]).Length > 0;
         }
 
         /// <summary>
