@@ -30,7 +30,7 @@ namespace FennoTra.Tests
         private const string ChaveSat = "35020241827365000171590007810000781000000017";
         private static readonly DateTime Dia = new DateTime(2002, 3, 4, 10, 0, 0);
         private readonly List<string> mensagens = new List<string>();
-        private readonly string homologacao;
+        private readonly ParametrosGuardados parametros = new ParametrosGuardados();
 
         public EditorItensTests()
         {
@@ -55,21 +55,13 @@ namespace FennoTra.Tests
                 op.OperacoesFiscaisGrupos.Add(Grupo(1, "6108", "20", 7, 10, "02", 1.1m, "02", 3.3m, "B1 781 INF"));
                 op.OperacoesFiscaisGrupos.Add(Grupo(2, "6404", "60", -1, -1, "", -1, "", -1, null));
                 db.OperacoesFiscais.Add(op);
-                homologacao = db.Parametros.Where(p => p.Chave == "NFE.VINCO_HOMOLOGACAO").Select(p => p.Valor).FirstOrDefault();
                 db.SaveChanges();
             }
+            parametros.Guardar("NFE.VINCO_HOMOLOGACAO");
             Configuracoes.Vinco_Homologacao.Valor = false;
         }
 
-        public void Dispose()
-        {
-            using (var db = new Entities())
-            {
-                db.Parametros.RemoveRange(db.Parametros.Where(p => p.Chave == "NFE.VINCO_HOMOLOGACAO"));
-                db.SaveChanges();
-            }
-            if (homologacao != null) new ParametrosSQL.ParametroSQL_string("NFE.VINCO_HOMOLOGACAO", false).Valor = homologacao;
-        }
+        public void Dispose() => parametros.Dispose();
 
         private static OperacoesFiscaisGrupos Grupo(int grupo, string cfop, string cst, decimal aliq, decimal reducao, string pis, decimal pisAliq, string cofins, decimal cofinsAliq, string inf) =>
             new OperacoesFiscaisGrupos

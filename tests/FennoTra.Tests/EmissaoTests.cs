@@ -26,7 +26,7 @@ namespace FennoTra.Tests
     {
         private const int Serie = 861, SerieHO = 862;
         private static int ultimo = (int)(DateTime.Now.Ticks / TimeSpan.TicksPerSecond % 9000000) * 100;
-        private readonly Dictionary<string, string> guardados = new Dictionary<string, string>();
+        private readonly ParametrosGuardados parametros = new ParametrosGuardados();
         private readonly List<string> mensagens = new List<string>();
         private readonly Func<string, bool> respostaAnterior = ntClass.Forms.Message_Box.RespostaAutomatica;
         private readonly string browserAnterior = Environment.GetEnvironmentVariable("BROWSER");
@@ -49,21 +49,9 @@ namespace FennoTra.Tests
 
         public void Dispose()
         {
-            foreach (var g in guardados)
-                if (g.Value == null)
-                    using (var db = new Entities()) { db.Parametros.RemoveRange(db.Parametros.Where(p => p.Chave == g.Key)); db.SaveChanges(); }
-                else
-                    new ParametrosSQL.ParametroSQL_string(g.Key, false).Valor = g.Value;
+            parametros.Dispose();
             ntClass.Forms.Message_Box.RespostaAutomatica = respostaAnterior;
             Environment.SetEnvironmentVariable("BROWSER", browserAnterior);
-        }
-
-        private void Ajustar(string chave, string valor)
-        {
-            if (!guardados.ContainsKey(chave))
-                using (var db = new Entities())
-                    guardados[chave] = db.Parametros.Where(p => p.Chave == chave).Select(p => p.Valor).FirstOrDefault();
-            new ParametrosSQL.ParametroSQL_string(chave, false).Valor = valor;
         }
 
         /// <summary>As the program starts: Vinco.Start(), then waits for the background start.</summary>
@@ -205,9 +193,9 @@ namespace FennoTra.Tests
         public void E21_Homologar_copia_HO_com_a_proxima_numeracao_ou_a_propria_nota(bool modoHomologacao)
         {
             int numeroHO = Numero();
-            Ajustar("NFE.VINCO_HOMOLOGACAO", modoHomologacao.ToString());
-            Ajustar("NFE.HOMOLOGACAO_SERIE", SerieHO.ToString());
-            Ajustar("NFE.HOMOLOGACAO_NUMERO", numeroHO.ToString());
+            parametros.Ajustar("NFE.VINCO_HOMOLOGACAO", modoHomologacao.ToString());
+            parametros.Ajustar("NFE.HOMOLOGACAO_SERIE", SerieHO.ToString());
+            parametros.Ajustar("NFE.HOMOLOGACAO_NUMERO", numeroHO.ToString());
             int numero = Numero();
             var nfe = modoHomologacao ? Nota(SerieHO, numero, "HO") : Nota(Serie, numero);
             string pdf;
@@ -281,7 +269,7 @@ namespace FennoTra.Tests
         [Fact]
         public void M5_Inutilizar_pela_tela_e_de_novo_ja_estava_inutilizada()
         {
-            Ajustar("NFE.SERIE", Serie.ToString());
+            parametros.Ajustar("NFE.SERIE", Serie.ToString());
             int numero = Numero();
             using (var f = new frmInutilizar())
             {
@@ -303,7 +291,7 @@ namespace FennoTra.Tests
         [Fact]
         public void Inutilizar_em_homologacao_marca_a_nota_HO_e_nao_a_de_producao()
         {
-            Ajustar("NFE.VINCO_HOMOLOGACAO", "True");
+            parametros.Ajustar("NFE.VINCO_HOMOLOGACAO", "True");
             int numero = Numero();
             var producao = Nota(SerieHO, numero);
             var teste = Nota(SerieHO, numero, "HO");

@@ -26,7 +26,8 @@ namespace FennoTra.Tests
         [Fact]
         public void Orcamento_vencido_nao_e_listado_e_o_vendido_sai_da_importacao()
         {
-            var cfg = new { Imp = ParametrosSQL.Orcamento.DiretorioImportacao.Valor, Dias = ParametrosSQL.Orcamento.DaysToDead.Valor };
+            var parametros = new ParametrosGuardados();
+            parametros.Guardar("ORCAMENTO.");
             string pastaImp = Path.Combine(Path.GetTempPath(), "orcamento-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(pastaImp);
             try
@@ -54,8 +55,7 @@ namespace FennoTra.Tests
             }
             finally
             {
-                ParametrosSQL.Orcamento.DiretorioImportacao.Valor = cfg.Imp;
-                ParametrosSQL.Orcamento.DaysToDead.Valor = cfg.Dias;
+                parametros.Dispose();
                 Directory.Delete(pastaImp, true);
             }
         }
@@ -63,7 +63,8 @@ namespace FennoTra.Tests
         [Fact]
         public void E10_Orcamento_importado_para_a_nota_pelo_ntNFe()
         {
-            string imp = ParametrosSQL.Orcamento.DiretorioImportacao.Valor;
+            var parametros = new ParametrosGuardados();
+            parametros.Guardar("ORCAMENTO.");
             string pasta = Path.Combine(Path.GetTempPath(), "orcamento-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(pasta);
             var resposta = ntClass.Forms.Message_Box.RespostaAutomatica;
@@ -89,7 +90,7 @@ namespace FennoTra.Tests
             finally
             {
                 ntClass.Forms.Message_Box.RespostaAutomatica = resposta;
-                ParametrosSQL.Orcamento.DiretorioImportacao.Valor = imp;
+                parametros.Dispose();
                 Directory.Delete(pasta, true);
             }
         }

@@ -27,7 +27,7 @@ namespace FennoTra.Tests
     public class PrincipalTests : IDisposable
     {
         private const string Serie = "811";
-        private readonly List<KeyValuePair<string, Dictionary<string, string>>> guardados = new List<KeyValuePair<string, Dictionary<string, string>>>();
+        private readonly ParametrosGuardados parametros = new ParametrosGuardados();
         private readonly List<string> mensagens = new List<string>();
 
         public PrincipalTests()
@@ -42,37 +42,10 @@ namespace FennoTra.Tests
                 db.Intermediador.RemoveRange(db.Intermediador.Where(i => i.Nome.StartsWith("PRINCIPALTESTS")));
                 db.SaveChanges();
             }
-            Ajustar("NFE.SERIE", Serie);
+            parametros.Ajustar("NFE.SERIE", Serie);
         }
 
-        /// <summary>Keeps the rows under the prefix as they are now, for Dispose to put back.</summary>
-        private void Guardar(string prefixo)
-        {
-            using (var db = new Entities())
-                guardados.Add(new KeyValuePair<string, Dictionary<string, string>>(prefixo,
-                    db.Parametros.Where(p => p.Chave.StartsWith(prefixo)).ToDictionary(p => p.Chave, p => p.Valor)));
-        }
-
-        private void Ajustar(string chave, string valor)
-        {
-            Guardar(chave);
-            new ParametrosSQL.ParametroSQL_string(chave, false).Valor = valor;
-        }
-
-        /// <summary>Puts back what each Guardar kept, the last kept first.</summary>
-        public void Dispose()
-        {
-            foreach (var g in Enumerable.Reverse(guardados))
-            {
-                using (var db = new Entities())
-                {
-                    db.Parametros.RemoveRange(db.Parametros.Where(x => x.Chave.StartsWith(g.Key)).ToList().Where(x => !g.Value.ContainsKey(x.Chave)));
-                    db.SaveChanges();
-                }
-                foreach (var p in g.Value)
-                    new ParametrosSQL.ParametroSQL_string(p.Key, false).Valor = p.Value;
-            }
-        }
+        public void Dispose() => parametros.Dispose();
 
         private static int Nota(string modelo, int numero, int codSit, int dias, int? diasNota = null, decimal total = 0)
         {
@@ -121,8 +94,8 @@ namespace FennoTra.Tests
         [Fact]
         public void M1_homologacao_lista_modelo_HO_em_fundo_amarelo()
         {
-            Ajustar("NFE.VINCO_HOMOLOGACAO", "True");
-            Ajustar("NFE.HOMOLOGACAO_SERIE", Serie);
+            parametros.Ajustar("NFE.VINCO_HOMOLOGACAO", "True");
+            parametros.Ajustar("NFE.HOMOLOGACAO_SERIE", Serie);
             Nota("HO", 7, 100, 1, 1);
             Nota("55", 8, 100, 1, 1);
             using (var f = Principal())
@@ -234,8 +207,8 @@ namespace FennoTra.Tests
         [Fact]
         public void M7_parametro_volta_do_banco_com_padrao_quando_ausente()
         {
-            Guardar("NFE.");
-            Guardar("ORCAMENTO.");
+            parametros.Guardar("NFE.");
+            parametros.Guardar("ORCAMENTO.");
             using (var db = new Entities())
             {
                 db.Parametros.RemoveRange(db.Parametros.Where(p => p.Chave == "NFE.SIMPLES_ALIQUOTA_CREDITO" || p.Chave == "ORCAMENTO.DAYS_TO_DEAD"));
@@ -395,7 +368,7 @@ namespace FennoTra.Tests
         [Fact]
         public void E11_emitente_digitado_e_salvo_vem_na_proxima_nota()
         {
-            Guardar("ESTABELECIMENTO.");
+            parametros.Guardar("ESTABELECIMENTO.");
             string fantasia = "FANTASIA " + DateTime.Now.Ticks;
             using (var e = new EditorNFe())
             {

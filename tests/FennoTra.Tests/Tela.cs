@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -41,6 +42,43 @@ namespace FennoTra.Tests
             var grade = Campo<NtClass.Controls.ntGrid>(busca, "grdBusca");
             grade.CurrentCell = grade.Rows.Cast<DataGridViewRow>().First(r => r.Tag is T && qual((T)r.Tag)).Cells[0];
             busca.GetType().GetMethod("EscolherAtual", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(busca, null);
+        }
+    }
+
+    /// <summary>
+    /// The settings ("Parametros") a test changes: Guardar keeps the rows under a prefix as they
+    /// are, Ajustar keeps a key and sets it, and Dispose puts back what each Guardar kept, the last
+    /// kept first.
+    /// </summary>
+    internal sealed class ParametrosGuardados : IDisposable
+    {
+        private readonly List<KeyValuePair<string, Dictionary<string, string>>> guardados = new List<KeyValuePair<string, Dictionary<string, string>>>();
+
+        internal void Guardar(string prefixo)
+        {
+            using (var db = new JetLojaDAL.Entities())
+                guardados.Add(new KeyValuePair<string, Dictionary<string, string>>(prefixo,
+                    db.Parametros.Where(p => p.Chave.StartsWith(prefixo)).ToDictionary(p => p.Chave, p => p.Valor)));
+        }
+
+        internal void Ajustar(string chave, string valor)
+        {
+            Guardar(chave);
+            new JetLojaDAL.ParametrosSQL.ParametroSQL_string(chave, false).Valor = valor;
+        }
+
+        public void Dispose()
+        {
+            foreach (var g in Enumerable.Reverse(guardados))
+            {
+                using (var db = new JetLojaDAL.Entities())
+                {
+                    db.Parametros.RemoveRange(db.Parametros.Where(x => x.Chave.StartsWith(g.Key)).ToList().Where(x => !g.Value.ContainsKey(x.Chave)));
+                    db.SaveChanges();
+                }
+                foreach (var p in g.Value)
+                    new JetLojaDAL.ParametrosSQL.ParametroSQL_string(p.Key, false).Valor = p.Value;
+            }
         }
     }
 }
