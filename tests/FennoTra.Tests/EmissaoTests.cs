@@ -55,7 +55,7 @@ namespace FennoTra.Tests
         }
 
         /// <summary>As the program starts: Vinco.Start(), then waits for the background start.</summary>
-        private static void Iniciar()
+        internal static void Iniciar()
         {
             Vinco.Start();
             ((Thread)typeof(Vinco).GetField("ThreadVinco", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Join(30000);

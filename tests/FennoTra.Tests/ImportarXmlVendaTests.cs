@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using FennoTra.Forms;
 using JetLojaDAL;
@@ -35,8 +34,7 @@ namespace FennoTra.Tests
             var nfe = EmissaoTests.Nota(981, numero, "HO");
             var item = nfe.Itens[0];
 
-            Vinco.Start();
-            for (int i = 0; i < 60 && !Vinco.Checkup(); i++) Thread.Sleep(500);
+            EmissaoTests.Iniciar();
             string pdf;
             Assert.True(nfe.EmitirNFe(out pdf));
             string arquivo = Path.Combine(Path.GetTempPath(), nfe.ChaveAcesso.Value + "-procNFe.xml");
