@@ -41,6 +41,12 @@ namespace NtClass
             CancelButton = cmdCancelar;
         }
 
+        /// <summary>As in ntFormBase: only an explicit Dispose detaches the dialog from its owner (not Mono's finalizer at exit).</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) base.Dispose(disposing);
+        }
+
         public string Texto
         {
             get { return txtTexto.Text; }

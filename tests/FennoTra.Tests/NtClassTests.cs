@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Windows.Forms;
 using NtClass.Code;
 using ntClass.Code;
 using Xunit;
@@ -70,6 +72,28 @@ namespace FennoTra.Tests
         public void Modulo11_da_o_digito_da_chave_de_acesso(string chave)
         {
             Assert.Equal(chave.Substring(43, 1), DigitoModulos.Modulo11(chave.Substring(0, 43)));
+        }
+
+        /// <summary>
+        /// Sair: Mono's message boxes and the program's dialogs are finalized at exit, and each
+        /// lets go of its owner there; the owner is not laid out on that thread (its fonts are gone).
+        /// </summary>
+        [Fact]
+        public void Tela_nao_e_reorganizada_pela_thread_que_solta_um_dialogo()
+        {
+            using (var dono = new NtClass.Forms.ntFormBase())
+            {
+                dono.Show();
+                var dialogo = new Form { Owner = dono };
+                int reorganizacoes = 0;
+                dono.Layout += (s, e) => reorganizacoes++;
+                var finalizador = new Thread(() => dialogo.Owner = null);
+                finalizador.Start();
+                finalizador.Join();
+                Assert.Equal(0, reorganizacoes);
+                dono.PerformLayout();
+                Assert.Equal(1, reorganizacoes);
+            }
         }
     }
 }

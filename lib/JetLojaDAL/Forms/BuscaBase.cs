@@ -89,6 +89,12 @@ namespace JetLojaDAL.Forms
             Pesquisar(txtFiltro.Text.Trim().ToUpper());
         }
 
+        /// <summary>Como em ntFormBase: só um Dispose explícito solta a tela do dono (não o finalizador do Mono na saída).</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) base.Dispose(disposing);
+        }
+
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);

@@ -68,6 +68,16 @@ namespace NtClass.Forms
         }
 
         /// <summary>
+        /// Mono's own message boxes are never disposed, and ShowDialog makes the active form their
+        /// owner; when one is finalized, this form is laid out on the finalizer thread. Layout
+        /// belongs to the thread that created the form, so it is skipped on any other.
+        /// </summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            if (!InvokeRequired) base.OnLayout(e);
+        }
+
+        /// <summary>
         /// Enter moves to the next field and Shift+Enter to the previous one, except in buttons,
         /// multi-line text boxes and grids, which keep their own Enter.
         /// </summary>
