@@ -192,9 +192,10 @@ namespace FennoTra
                 {
                     nfe.ChaveAcesso.Value = oRetorno.ChaveNFe;
                     DateTime dtData = DateTime.Now;
-                    // If DataRecebimento does not match this exact format, TryParseExact sets
-                    // dtData to DateTime.MinValue, not to the Now set above.
-                    DateTime.TryParseExact(oRetorno.DataRecebimento, "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out dtData);
+                    // If DataRecebimento does not match this exact format, the authorization
+                    // date is now.
+                    if (!DateTime.TryParseExact(oRetorno.DataRecebimento, "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out dtData))
+                        dtData = DateTime.Now;
                     nfe.DataAutorizacao.Value = dtData;
                     nfe.ProtocoloAutorizacao.Value = oRetorno.Protocolo;
                     nfe.XML = oRetorno.XMLProc;
@@ -331,9 +332,9 @@ namespace FennoTra
                 {
                     nfe.ChaveAcesso.Value = oRetorno.ChaveNFe;
                     DateTime dtData = DateTime.Now;
-                    // Same as in the authorization: a failed parse leaves DateTime.MinValue, not
-                    // Now.
-                    DateTime.TryParseExact(oRetorno.DataRecebimento, "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out dtData);
+                    // Same as in the authorization: a failed parse leaves Now.
+                    if (!DateTime.TryParseExact(oRetorno.DataRecebimento, "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out dtData))
+                        dtData = DateTime.Now;
                     nfe.DataAutorizacao.Value = dtData;
                     nfe.ProtocoloAutorizacao.Value = oRetorno.Protocolo;
                     nfe.XML = oRetorno.XMLProc;
@@ -411,10 +412,11 @@ namespace FennoTra
                 }
                 else
                 {
-                    // Returns at once, without showing xMotivo and without changing cod_sit back.
-                    // cod_sit keeps 656 from the assignment above.
+                    // Returns at once, without showing xMotivo; cod_sit goes back to the status
+                    // recorded before the lookup, as on 217.
                     if (oRetorno.cStat == 656) // Erro: 656 no semaforizador
                     {
+                        nfe.cod_sit.Value = old_cod_sit;
                         MessageBox.Show("Mensagem: 656 - Consumo Indevido. Aguarde 10 minutos até a próxima consulta");
                         return false;
                     }
@@ -535,15 +537,16 @@ namespace FennoTra
                 MessageBox.Show(ex.Message, "ApplicationException", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 string pdfPath;
                 // A failed cancellation call is followed by a status check with the protocol
-                // query, which can detect a cancellation the authority did record.
-                return VerificarStatus_NFeEmitida(nfe, out pdfPath, true);
+                // query, which can detect a cancellation the authority did record; only a note
+                // found cancelled counts as cancelled.
+                return VerificarStatus_NFeEmitida(nfe, out pdfPath, true) && nfe.Status.Cancelada;
             }
             catch (Exception ex)
             {
                 NtClass.Login.Log(ex.Message, "vinco.NFe.Cancelar_NFe - Exception");
                 MessageBox.Show(string.Format("{0}", ex), "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 string pdfPath;
-                return VerificarStatus_NFeEmitida(nfe, out pdfPath, true);
+                return VerificarStatus_NFeEmitida(nfe, out pdfPath, true) && nfe.Status.Cancelada;
             }
             return false;
         }

@@ -158,8 +158,8 @@ namespace FennoTra.Class {
                             break;
                     }
 
-                    // Unlike the earlier checks, these lists compare the CFOP exactly, so a dotted
-                    // form such as "5.102" does not match.
+                    // item.CFOP gives the digits only, so a dotted form such as "5.102" matches
+                    // these lists too.
                     if (item.CFOP.InList("5102", "5405", "5101", "6404", "6102", "6101")) 
                         if (nfe.Finalidade.Value == nfeFinalidade.Devolução) 
                             ListagemErros.Add(new nfeErro(eTipoErro.CfopIncompatível, "CFOP de Venda em uma NFe de Devolução: " + item.CFOP) { ItemComErro = item });
@@ -194,8 +194,8 @@ namespace FennoTra.Class {
                 if (!item.Imposto.Origem.Value.Trim().InList("0","1","2","3","4","5","6","7")) ListagemErros.Add(new nfeErro(eTipoErro.CfopIncompatível, "ORIGEM da mercadoria inválida: " + item.Descricao) { ItemComErro = item });
             }
 
-            // This flags any issue time already in the past by the time the check runs, not a
-            // comparison with a separate departure time.
+            // DataHora is the goods' departure ("Dt. Saída" on the editor) and the note is issued
+            // now, so a departure already past would come before the emission.
             if (nfe.DataHora.Value.Ticks < System.DateTime.Now.Ticks) ListagemErros.Add(new nfeErro(eTipoErro.DataSaída, "Data e Hora de Saída da mercadoria inferior à Data e Hora de Emissão da NF-e"));
 
             return ListagemErros.Count == 0;

@@ -235,7 +235,7 @@ namespace FennoTra.Class
 
             // The base is rebuilt only under automatic calculation; otherwise the typed base is
             // kept and only the derived values below follow it.
-            if (campo.InList("total", "PorcentagemReducaoBcIcms", "CFOP", "Cst_Csons_ICMS") && item.CalculoAutomatico.Value)
+            if (campo.InList("total", "PorcentagemReducaoBcIcms", "CFOP", "Cst_Csons_ICMS", "ConsumidorFinal") && item.CalculoAutomatico.Value)
             {
                 InfoBaseCalculo = "Composição da Base de Cálculo do ICMS \n\n";
                 if (item.cFOP.Value.InList("5929"))
@@ -309,8 +309,8 @@ namespace FennoTra.Class
 
             if (campo.InList("FcpBc", "FcpAliquota"))
             {
-                // The FCP value is not rounded here, unlike the other computed amounts.
-                FcpValor.Value = FcpBc.Value * (FcpAliquota.Value / 100);
+                // Rounded to cents, like the other computed amounts.
+                FcpValor.Value = decimal.Round(FcpBc.Value * (FcpAliquota.Value / 100), 2);
             }
         }
     }

@@ -89,7 +89,7 @@ namespace FennoTra.Class
 
         public decimal ValorComercial { get => (decimal)valorComercial.Value; set { valorComercial.Value = value; RaisePropertyChanged("ValorComercial");  } }
 
-        public decimal SeguroRateio { get => (decimal)seguroRateio.Value; set { seguroRateio.Value = (decimal)value; RaisePropertyChanged("Seguro");
+        public decimal SeguroRateio { get => (decimal)seguroRateio.Value; set { seguroRateio.Value = (decimal)value; RaisePropertyChanged("SeguroRateio");
             } }
 
         public decimal Desconto { get => (decimal)desconto.Value; set { desconto.Value = value; RaisePropertyChanged("Desconto"); }  }
@@ -97,10 +97,10 @@ namespace FennoTra.Class
         public decimal DescontoRateio { get => (decimal)descontoRateio.Value; set { descontoRateio.Value = (decimal)value; RaisePropertyChanged("DescontoRateio");
             }}
 
-        public decimal FreteRateio { get => (decimal)freteRateio.Value; set { freteRateio.Value = (decimal)value; RaisePropertyChanged("Frete");
+        public decimal FreteRateio { get => (decimal)freteRateio.Value; set { freteRateio.Value = (decimal)value; RaisePropertyChanged("FreteRateio");
             } }
 
-        public decimal OutrasDespesasRateio { get => (decimal)outrasDespesasRateio.Value; set { outrasDespesasRateio.Value = (decimal)value; RaisePropertyChanged("OutrasDespesas");
+        public decimal OutrasDespesasRateio { get => (decimal)outrasDespesasRateio.Value; set { outrasDespesasRateio.Value = (decimal)value; RaisePropertyChanged("OutrasDespesasRateio");
             } }
 
         public decimal Total { get => (decimal)total.Value; set { total.Value = value; RaisePropertyChanged("Total"); } }  //  O
@@ -221,10 +221,10 @@ namespace FennoTra.Class
 
         }
 
-        public decimal AliqICMS { get => Imposto.IcmsNormal.AliquotaIcms.Value; set => value = Imposto.IcmsNormal.AliquotaIcms.Value; }
-        public decimal BcICMS { get => Imposto.IcmsNormal.BcIcms.Value; set => value = Imposto.IcmsNormal.BcIcms.Value; }
+        public decimal AliqICMS { get => Imposto.IcmsNormal.AliquotaIcms.Value; set => Imposto.IcmsNormal.AliquotaIcms.Value = value; }
+        public decimal BcICMS { get => Imposto.IcmsNormal.BcIcms.Value; set => Imposto.IcmsNormal.BcIcms.Value = value; }
 
-        public decimal AliqIPI { get => Imposto.Ipi.Aliquota.Value; set => value = Imposto.Ipi.Aliquota.Value; }
+        public decimal AliqIPI { get => Imposto.Ipi.Aliquota.Value; set => Imposto.Ipi.Aliquota.Value = value; }
 
         string codigo_ANP = "";
 

@@ -146,7 +146,9 @@ namespace FennoTra.Class
         }
         public void SetBindingControl(ntComboBox control)
         {
-            // The combo is remembered so that every property change resyncs its selection.
+            // The combo is remembered so that every property change resyncs its selection. A
+            // combo bound before lets go of this field, so a rebinding adds no second handler.
+            if (comboBoxDoHell != null) comboBoxDoHell.SelectedValueChanged -= control_SelectedValueChanged;
             comboBoxDoHell = control;
             control.DataBindings.Clear();
             // Only enum types fill and bind the list. Any other T binds only Enabled.
@@ -160,6 +162,7 @@ namespace FennoTra.Class
                 // validation.
                 control.SelectedValueChanged += control_SelectedValueChanged;
                 // Any property change, including Habilitado, re-selects the matching item.
+                PropertyChanged -= comboBoxDoHell_Refresh;
                 PropertyChanged += comboBoxDoHell_Refresh;
                 comboBoxDoHell_Refresh(new object(), new EventArgs());
             }

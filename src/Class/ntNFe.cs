@@ -720,7 +720,7 @@ namespace FennoTra.Class
 
                 var icmsValor = 0.00M;
                 decimal.TryParse("0" + io.Aliquota, NumberStyles.Any, CultureInfo.InvariantCulture, out icmsValor);
-                String icmsCst = io.CstIcms;
+                String icmsCst = io.CstIcms ?? "";
                 // CSTs are compared after being padded to 3 digits, so "60" and "060" match.
                 var aliq = daoAliquotas.ListaAliquotas().Where(p => p.Valor == icmsValor && p.cst.Trim().PadLeft(3, '0') == icmsCst.Trim().PadLeft(3, '0') && p.tipo.EndsWith("ICMS") && !p.inativa).FirstOrDefault();
                 if (aliq == null)

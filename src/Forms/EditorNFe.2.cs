@@ -61,6 +61,7 @@ namespace FennoTra.Forms
                     txtTranspCpfCnpj_Validated(sender, e);
                     txtTranspQuantidade.Focus();
                 }
+                f.Dispose();
             }
         }
     }

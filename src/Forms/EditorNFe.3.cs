@@ -433,6 +433,7 @@ namespace FennoTra.Forms
                     txtDestCpfCnpj_Validated(sender, e);
                     txtDestNomeRazao.Focus();
                 }
+                f.Dispose();
             }
         }
 

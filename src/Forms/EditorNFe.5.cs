@@ -116,12 +116,13 @@ namespace FennoTra.Forms
             // If the previous text does not parse, ultimoNumero stays 0.
             int.TryParse("0" + txtNumero.TextAnterior.Trim(), out ultimoNumero);
 
-            // An unchanged number skips both the duplicate check and the save. After a failed
-            // parse, numeroNFe is 0 and is checked as number 0.
-            if (int.TryParse("0" + txtNumero.Text.Trim(), out numeroNFe))
+            // An unchanged number skips both the duplicate check and the save. A number that does
+            // not parse goes to the error below, like a number already in use.
+            bool numeroValido = int.TryParse("0" + txtNumero.Text.Trim(), out numeroNFe);
+            if (numeroValido)
                 if (numeroNFe == ultimoNumero)
                     return;
-            if (!daoVendas.NotaJaExiste(nfeAtual.Modelo, txtSerie.Text, numeroNFe))
+            if (numeroValido && !daoVendas.NotaJaExiste(nfeAtual.Modelo, txtSerie.Text, numeroNFe))
             {
                 int serie = 0;
                 if (int.TryParse(txtSerie.Text, out serie))
@@ -364,6 +365,7 @@ namespace FennoTra.Forms
                     // Moving focus on fires Validated, which looks up the seller for this code.
                     SelectNextControl(txtCodVendedor, true, true, true, true);
                 }
+                form.Dispose();
             }
         }
 
@@ -436,6 +438,7 @@ namespace FennoTra.Forms
                 form.ShowDialog();
                 if (form.intermediador != null)
                     nfeAtual.Intermediador.Id_Intermediador.Value = form.intermediador.Id_Intermed;
+                form.Dispose();
             }
         }
 

@@ -588,6 +588,7 @@ namespace FennoTra.Forms
                     txtEntregaCpfCnpj_Validated(sender, e);
                     txtEntregaNomeRazao.Focus();
                 }
+                frm.Dispose();
             }
         }
     }

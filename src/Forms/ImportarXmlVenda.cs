@@ -95,7 +95,7 @@ namespace FennoTra.Forms
             nfe.ChaveAcesso.Value = ((string)inf.Attribute("Id") ?? "").Replace("NFe", "");
             nfe.cod_sit.Value = 100;
             nfe.XML = File.ReadAllText(arquivo);
-            nfe.DataHora.Value = Data(Txt(ide, "dhEmi"));
+            nfe.DataHora.Value = Data(Txt(ide, ide.Element(ns + "dhSaiEnt") != null ? "dhSaiEnt" : "dhEmi"));
             if (prot != null)
             {
                 nfe.ProtocoloAutorizacao.Value = Txt(prot, "nProt");

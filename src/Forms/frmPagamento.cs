@@ -127,6 +127,7 @@ namespace FennoTra.Forms
                     txtCodFormaPgto_Validated(sender, e);
                     txtValorPgto.Focus();
                 }
+                frm.Dispose();
             }
         }
     }

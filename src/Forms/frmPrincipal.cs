@@ -139,6 +139,7 @@ namespace FennoTra.Forms
             {
                 Atualizar();
             }
+            frm.Dispose();
         }
 
         private void cmdEdit_Click(object sender, EventArgs e)
@@ -168,6 +169,7 @@ namespace FennoTra.Forms
             {
                 AtualizarRegistro(dadoNFe, frm.nfeAtual);
             }
+            frm.Dispose();
         }
 
         /// <summary>
@@ -246,6 +248,7 @@ namespace FennoTra.Forms
 
                 ntGrid1.Rows[0].Selected = true;
             }
+            frm.Dispose();
         }
 
         private void cmdInutilizar_Click(object sender, EventArgs e)

@@ -92,10 +92,11 @@ namespace FennoTra.Forms
                         }
 
                         // Rounding leaves a few cents off; this walks the items in a cycle and
-                        // moves one cent at a time until the discounts sum to the difference.
+                        // moves one cent at a time until the discounts sum to the difference, or
+                        // until no item is left above 0.02 to take a further cent.
                         int Inicio = -1;
 
-                        while (DescontoAtual != DiferencaValores)
+                        while (DescontoAtual != DiferencaValores && (DescontoAtual > DiferencaValores || itensAdicionar.Exists(it => it.Total > 0.02m)))
                         {
                             if (Inicio >= itensAdicionar.Count - 1)
                                 Inicio = 0;
@@ -260,6 +261,7 @@ namespace FennoTra.Forms
                 this.item.nCM.Value = f.NcmSelecionado;
                 atualizarNcm(sender, e);
             }
+            f.Dispose();
         }
         #endregion
 

@@ -455,6 +455,7 @@ namespace FennoTra.Forms
                     // lookup is started by hand.
                     txtCodBar_Validated(sender, e);
                 }
+                frmBusca.Dispose();
             }
         }
 

@@ -142,6 +142,7 @@ namespace FennoTra.Forms
                     this.txtTelefone.Focus();
                     this.txtTelefone.SelectAll();
                 }
+                buscaMunicipio.Dispose();
             }
         }
     }

@@ -95,7 +95,7 @@ namespace Vinco.iContNFe.NFeIntegratorInterOp
 
             var ide = E("ide",
                 E("cUF", n.cUF), E("cNF", cNF.ToString("00000000")), E("natOp", v.Txt("NaturezaOp_B04")), E("mod", "55"),
-                E("serie", n.Serie), E("nNF", n.Numero), E("dhEmi", Formato.DataXml(n.Emissao)), E("tpNF", env.TpNF),
+                E("serie", n.Serie), E("nNF", n.Numero), E("dhEmi", Formato.DataXml(n.Emissao)), E("dhSaiEnt", Formato.DataXml(n.Saida)), E("tpNF", env.TpNF),
                 E("idDest", v.Int("idDest_B11a") ?? 1), E("cMunFG", n.CodigoIbge), E("tpImp", env.TpImp), E("tpEmis", env.TpEmis),
                 E("cDV", chave.Substring(43, 1)), E("tpAmb", env.TpAmb), E("finNFe", env.FinNFe),
                 E("indFinal", v.Bool("indFinal_B25a") ? 1 : 0), E("indPres", v.Int("indPres_B25b") ?? 0),

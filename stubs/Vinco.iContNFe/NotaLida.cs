@@ -25,7 +25,9 @@ namespace Vinco.iContNFe.NFeIntegratorInterOp
         public string CodigoIbge => Formato.Digitos(Emitente["COD_MUNIC_IBGE"]);
         public string cUF => CodigoIbge.Length >= 2 ? CodigoIbge.Substring(0, 2) : "";
         public int Numero => Venda.Int("Numero") ?? 0;
-        public DateTime Emissao => Venda.Data("dt_recebimento") ?? DateTime.Now;
+        /// <summary>Emitida quando é lida para o envio; dt_recebimento é a saída da mercadoria ("Dt. Saída").</summary>
+        public readonly DateTime Emissao = DateTime.Now;
+        public DateTime Saida => Venda.Data("dt_recebimento") ?? Emissao;
 
         public int Serie
         {

@@ -186,6 +186,17 @@ namespace FennoTra.Tests
         }
 
         [Fact]
+        public void Consumidor_final_trocado_e_aliquota_posta_no_item_refazem_o_ICMS()
+        {
+            var nfe = Nota("SP");
+            var item = Item(nfe, "7896543200020", 3);
+            nfe.ConsumidorFinal.Value = nfeConsumidorFinal.Não;
+            Assert.Equal(new object[] { 74.70m, 13.45m }, new object[] { item.BcICMS, item.Imposto.IcmsNormal.Icms.Value });
+            item.AliqICMS = 12m;
+            Assert.Equal(8.96m, item.Imposto.IcmsNormal.Icms.Value);
+        }
+
+        [Fact]
         public void E8_menos_remove_o_item_selecionado_e_os_totais_seguem()
         {
             var nfe = Nota("SP");
@@ -399,6 +410,7 @@ namespace FennoTra.Tests
         [Theory]
         [InlineData(2, "27.00", "9.03;44.97")]
         [InlineData(1, "31.00", "5.18;25.82")]
+        [InlineData(1, "0.00", "0.02;0.02")]
         public void Combo_entra_pelos_componentes_com_a_diferenca_rateada(int qtd, string preco, string totais)
         {
             var nfe = Nota("SP");

@@ -240,6 +240,11 @@ namespace FennoTra.Tests
         {
             int numero = Numero();
             var nfe = Emitida(numero);
+            // A call that fails (no such cancellation row) on a note still authorized is no cancellation.
+            nfe.Cancelamento.id_cancelamento = -1;
+            using (new Caixas())
+                Assert.False(Vinco.Cancelar_NFe(nfe));
+            Assert.Equal("Emitida", nfe.StatusToString());
             Assert.True(nfe.CancelarNFe("Erro na digitacao da quantidade vendida"));
 
             Assert.Equal("Cancelada", nfe.StatusToString());
