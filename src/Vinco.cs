@@ -191,7 +191,7 @@ namespace FennoTra
                 if (oRetorno.cStat == 100)
                 {
                     nfe.ChaveAcesso.Value = oRetorno.ChaveNFe;
-                    DateTime dtData = DateTime.Now;
+                    DateTime dtData;
                     // If DataRecebimento does not match this exact format, the authorization
                     // date is now.
                     if (!DateTime.TryParseExact(oRetorno.DataRecebimento, "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out dtData))
@@ -331,7 +331,7 @@ namespace FennoTra
                 if (oRetorno.cStat == 100)
                 {
                     nfe.ChaveAcesso.Value = oRetorno.ChaveNFe;
-                    DateTime dtData = DateTime.Now;
+                    DateTime dtData;
                     // Same as in the authorization: a failed parse leaves Now.
                     if (!DateTime.TryParseExact(oRetorno.DataRecebimento, "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out dtData))
                         dtData = DateTime.Now;
