@@ -93,11 +93,11 @@ namespace FennoTra.Boleto
             this.cmdDelete = new NtClass.Controls.ntButton();
             this.cmdSave = new NtClass.Controls.ntButton();
             this.cmdUndo = new NtClass.Controls.ntButton();
-            this.ntGrid1 = new NtClass.Controls.ntGrid();
+            this.grdConfiguracoes = new NtClass.Controls.ntGrid();
             this.ntFrame1.SuspendLayout();
             this.tabPage1.SuspendLayout();
             this.tabPage2.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.ntGrid1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdConfiguracoes)).BeginInit();
             this.SuspendLayout();
             // 
             // ntFrame1
@@ -913,7 +913,7 @@ namespace FennoTra.Boleto
             // 
             // tabPage2
             // 
-            this.tabPage2.Controls.Add(this.ntGrid1);
+            this.tabPage2.Controls.Add(this.grdConfiguracoes);
             this.tabPage2.Location = new System.Drawing.Point(4, 23);
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
@@ -972,27 +972,27 @@ namespace FennoTra.Boleto
             this.cmdUndo.UseVisualStyleBackColor = true;
             this.cmdUndo.Click += new System.EventHandler(this.CmdUndo_Click);
             // 
-            // ntGrid1
+            // grdConfiguracoes
             // 
-            this.ntGrid1.AllowUserToAddRows = false;
-            this.ntGrid1.AllowUserToDeleteRows = false;
-            this.ntGrid1.AllowUserToOrderColumns = true;
-            this.ntGrid1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.grdConfiguracoes.AllowUserToAddRows = false;
+            this.grdConfiguracoes.AllowUserToDeleteRows = false;
+            this.grdConfiguracoes.AllowUserToOrderColumns = true;
+            this.grdConfiguracoes.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.ntGrid1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
-            this.ntGrid1.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
-            this.ntGrid1.BackgroundColor = System.Drawing.Color.White;
-            this.ntGrid1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.ntGrid1.Location = new System.Drawing.Point(6, 6);
-            this.ntGrid1.MultiSelect = false;
-            this.ntGrid1.Name = "ntGrid1";
-            this.ntGrid1.ReadOnly = true;
-            this.ntGrid1.RowHeadersWidth = 25;
-            this.ntGrid1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.ntGrid1.Size = new System.Drawing.Size(654, 364);
-            this.ntGrid1.TabIndex = 0;
-            this.ntGrid1.SelectionChanged += new System.EventHandler(this.NtGrid1_SelectionChanged);
+            this.grdConfiguracoes.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
+            this.grdConfiguracoes.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
+            this.grdConfiguracoes.BackgroundColor = System.Drawing.Color.White;
+            this.grdConfiguracoes.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.grdConfiguracoes.Location = new System.Drawing.Point(6, 6);
+            this.grdConfiguracoes.MultiSelect = false;
+            this.grdConfiguracoes.Name = "grdConfiguracoes";
+            this.grdConfiguracoes.ReadOnly = true;
+            this.grdConfiguracoes.RowHeadersWidth = 25;
+            this.grdConfiguracoes.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.grdConfiguracoes.Size = new System.Drawing.Size(654, 364);
+            this.grdConfiguracoes.TabIndex = 0;
+            this.grdConfiguracoes.SelectionChanged += new System.EventHandler(this.GrdConfiguracoes_SelectionChanged);
             // 
             // frmCfgBoleto
             // 
@@ -1012,7 +1012,7 @@ namespace FennoTra.Boleto
             this.tabPage1.ResumeLayout(false);
             this.tabPage1.PerformLayout();
             this.tabPage2.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.ntGrid1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdConfiguracoes)).EndInit();
             this.ResumeLayout(false);
         }
 
@@ -1093,6 +1093,6 @@ namespace FennoTra.Boleto
         private NtClass.Controls.ntButton cmdDelete;
         private NtClass.Controls.ntButton cmdSave;
         private NtClass.Controls.ntButton cmdUndo;
-        private NtClass.Controls.ntGrid ntGrid1;
+        private NtClass.Controls.ntGrid grdConfiguracoes;
     }
 }

@@ -50,7 +50,7 @@ namespace FennoTra.Boleto
                     ListaBoletosCFG.Add(car);
                 }
             }
-            ntGrid1.DataSourceSortable<clBoletoCFG>(ListaBoletosCFG);
+            grdConfiguracoes.DataSourceSortable<clBoletoCFG>(ListaBoletosCFG);
             cmdSave.Enabled = EditMode;
             cmdUndo.Enabled = EditMode;
             cmdNew.Enabled = !EditMode;
@@ -164,7 +164,7 @@ namespace FennoTra.Boleto
             // changed.
             if (ntFrame1.SelectedTab == tabPage2)
             {
-                if (ntGrid1.SelectedRows.Count > 0)
+                if (grdConfiguracoes.SelectedRows.Count > 0)
                 {
                     ntFrame1.SelectedTab = tabPage1;
                 }
@@ -283,10 +283,10 @@ namespace FennoTra.Boleto
         /// <summary>
         /// The row picked on the search tab becomes the config that Edit and Delete act on.
         /// </summary>
-        private void NtGrid1_SelectionChanged(object sender, EventArgs e)
+        private void GrdConfiguracoes_SelectionChanged(object sender, EventArgs e)
         {
-            if (EditMode || ntFrame1.SelectedTab != tabPage2 || ntGrid1.SelectedRows.Count == 0) return;
-            cfgBoleto = (clBoletoCFG)ntGrid1.SelectedRows[0].DataBoundItem;
+            if (EditMode || ntFrame1.SelectedTab != tabPage2 || grdConfiguracoes.SelectedRows.Count == 0) return;
+            cfgBoleto = (clBoletoCFG)grdConfiguracoes.SelectedRows[0].DataBoundItem;
             cmdEdit.Enabled = true;
             cmdDelete.Enabled = true;
         }

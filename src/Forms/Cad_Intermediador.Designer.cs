@@ -17,7 +17,7 @@ namespace FennoTra.Forms
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Cad_Intermediador));
-            this.ntFrame1 = new NtClass.Controls.ntFrame();
+            this.abas = new NtClass.Controls.ntFrame();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.txtIdentificador = new NtClass.Controls.ntText();
             this.ntLabel4 = new NtClass.Controls.ntLabel();
@@ -28,7 +28,7 @@ namespace FennoTra.Forms
             this.txtCodigo = new NtClass.Controls.ntText();
             this.ntLabel1 = new NtClass.Controls.ntLabel();
             this.tabPage2 = new System.Windows.Forms.TabPage();
-            this.ntGrid1 = new NtClass.Controls.ntGrid();
+            this.grdIntermediadores = new NtClass.Controls.ntGrid();
             this.Codigo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Nome = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
@@ -40,25 +40,25 @@ namespace FennoTra.Forms
             this.cmdEdit = new NtClass.Controls.ntButton();
             this.cmdNew = new NtClass.Controls.ntButton();
             this.chkResponsavelPgto = new NtClass.Controls.ntCheckBox();
-            this.ntFrame1.SuspendLayout();
+            this.abas.SuspendLayout();
             this.tabPage1.SuspendLayout();
             this.tabPage2.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.ntGrid1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdIntermediadores)).BeginInit();
             this.SuspendLayout();
             // 
-            // ntFrame1
+            // abas
             // 
-            this.ntFrame1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.abas.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.ntFrame1.Controls.Add(this.tabPage1);
-            this.ntFrame1.Controls.Add(this.tabPage2);
-            this.ntFrame1.Location = new System.Drawing.Point(12, 43);
-            this.ntFrame1.Name = "ntFrame1";
-            this.ntFrame1.SelectedIndex = 0;
-            this.ntFrame1.Size = new System.Drawing.Size(422, 305);
-            this.ntFrame1.TabIndex = 7;
-            this.ntFrame1.Selected += new System.Windows.Forms.TabControlEventHandler(this.ntFrame1_Selected);
+            this.abas.Controls.Add(this.tabPage1);
+            this.abas.Controls.Add(this.tabPage2);
+            this.abas.Location = new System.Drawing.Point(12, 43);
+            this.abas.Name = "abas";
+            this.abas.SelectedIndex = 0;
+            this.abas.Size = new System.Drawing.Size(422, 305);
+            this.abas.TabIndex = 7;
+            this.abas.Selected += new System.Windows.Forms.TabControlEventHandler(this.abas_Selected);
             // 
             // tabPage1
             // 
@@ -161,7 +161,7 @@ namespace FennoTra.Forms
             // 
             // tabPage2
             // 
-            this.tabPage2.Controls.Add(this.ntGrid1);
+            this.tabPage2.Controls.Add(this.grdIntermediadores);
             this.tabPage2.Location = new System.Drawing.Point(4, 23);
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
@@ -169,31 +169,31 @@ namespace FennoTra.Forms
             this.tabPage2.TabIndex = 1;
             this.tabPage2.Text = "Pesquisa";
             // 
-            // ntGrid1
+            // grdIntermediadores
             // 
-            this.ntGrid1.AllowUserToAddRows = false;
-            this.ntGrid1.AllowUserToDeleteRows = false;
-            this.ntGrid1.AllowUserToOrderColumns = true;
-            this.ntGrid1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.grdIntermediadores.AllowUserToAddRows = false;
+            this.grdIntermediadores.AllowUserToDeleteRows = false;
+            this.grdIntermediadores.AllowUserToOrderColumns = true;
+            this.grdIntermediadores.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.ntGrid1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
-            this.ntGrid1.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
-            this.ntGrid1.BackgroundColor = System.Drawing.Color.White;
-            this.ntGrid1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.ntGrid1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.grdIntermediadores.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
+            this.grdIntermediadores.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
+            this.grdIntermediadores.BackgroundColor = System.Drawing.Color.White;
+            this.grdIntermediadores.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.grdIntermediadores.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.Codigo,
             this.Nome});
-            this.ntGrid1.Location = new System.Drawing.Point(6, 6);
-            this.ntGrid1.MultiSelect = false;
-            this.ntGrid1.Name = "ntGrid1";
-            this.ntGrid1.ReadOnly = true;
-            this.ntGrid1.RowHeadersWidth = 25;
-            this.ntGrid1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.ntGrid1.Size = new System.Drawing.Size(402, 282);
-            this.ntGrid1.TabIndex = 0;
-            this.ntGrid1.DoubleClick += new System.EventHandler(this.ntGrid1_DoubleClick);
-            this.ntGrid1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ntGrid1_KeyDown);
+            this.grdIntermediadores.Location = new System.Drawing.Point(6, 6);
+            this.grdIntermediadores.MultiSelect = false;
+            this.grdIntermediadores.Name = "grdIntermediadores";
+            this.grdIntermediadores.ReadOnly = true;
+            this.grdIntermediadores.RowHeadersWidth = 25;
+            this.grdIntermediadores.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.grdIntermediadores.Size = new System.Drawing.Size(402, 282);
+            this.grdIntermediadores.TabIndex = 0;
+            this.grdIntermediadores.DoubleClick += new System.EventHandler(this.grdIntermediadores_DoubleClick);
+            this.grdIntermediadores.KeyDown += new System.Windows.Forms.KeyEventHandler(this.grdIntermediadores_KeyDown);
             // 
             // Codigo
             // 
@@ -295,7 +295,7 @@ namespace FennoTra.Forms
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(446, 360);
             this.ControlBox = false;
-            this.Controls.Add(this.ntFrame1);
+            this.Controls.Add(this.abas);
             this.Controls.Add(this.cmdExit);
             this.Controls.Add(this.cmdUndo);
             this.Controls.Add(this.cmdSave);
@@ -310,11 +310,11 @@ namespace FennoTra.Forms
             this.Text = "Intermediador";
             this.TopMost = true;
             this.Load += new System.EventHandler(this.Cad_Intermediador_Load);
-            this.ntFrame1.ResumeLayout(false);
+            this.abas.ResumeLayout(false);
             this.tabPage1.ResumeLayout(false);
             this.tabPage1.PerformLayout();
             this.tabPage2.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.ntGrid1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdIntermediadores)).EndInit();
             this.ResumeLayout(false);
 
         }
@@ -326,7 +326,7 @@ namespace FennoTra.Forms
         private NtClass.Controls.ntButton cmdSave;
         private NtClass.Controls.ntButton cmdUndo;
         private NtClass.Controls.ntButton cmdExit;
-        private NtClass.Controls.ntFrame ntFrame1;
+        private NtClass.Controls.ntFrame abas;
         private System.Windows.Forms.TabPage tabPage1;
         private NtClass.Controls.ntText txtIdentificador;
         private System.Windows.Forms.ToolTip toolTip1;
@@ -338,7 +338,7 @@ namespace FennoTra.Forms
         private NtClass.Controls.ntText txtCodigo;
         private NtClass.Controls.ntLabel ntLabel1;
         private System.Windows.Forms.TabPage tabPage2;
-        private NtClass.Controls.ntGrid ntGrid1;
+        private NtClass.Controls.ntGrid grdIntermediadores;
         private System.Windows.Forms.DataGridViewTextBoxColumn Codigo;
         private System.Windows.Forms.DataGridViewTextBoxColumn Nome;
         private NtClass.Controls.ntCheckBox chkResponsavelPgto;

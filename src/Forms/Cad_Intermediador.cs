@@ -25,15 +25,15 @@ namespace FennoTra.Forms
 
         private void Cad_Intermediador_Load(object sender, EventArgs e)
         {
-            this.ntGrid1.Columns["Codigo"].DataPropertyName = "Id_Intermed";
-            this.ntGrid1.Columns["Nome"].DataPropertyName = "Nome";
-            this.ntGrid1.ReadOnly = true;
+            this.grdIntermediadores.Columns["Codigo"].DataPropertyName = "Id_Intermed";
+            this.grdIntermediadores.Columns["Nome"].DataPropertyName = "Nome";
+            this.grdIntermediadores.ReadOnly = true;
             // Keeps the grid to the two designer columns bound above.
-            this.ntGrid1.AutoGenerateColumns = false;
+            this.grdIntermediadores.AutoGenerateColumns = false;
             
             AtualizarTela();
             // Opened modally as a picker, the form starts on the search tab.
-            if (this.Modal) this.ntFrame1.SelectedTab = this.tabPage2;
+            if (this.Modal) this.abas.SelectedTab = this.tabPage2;
         }
 
         private void AtualizarTela()
@@ -64,16 +64,16 @@ namespace FennoTra.Forms
             if (this.EditMode)
             {
                 // New and Edit have already shown the form tab (and loaded the grid's selected
-                // row), so no ntFrame1_Selected fires here while the search tab is removed.
-                this.ntFrame1.SelectedTab = this.tabPage1;
+                // row), so no abas_Selected fires here while the search tab is removed.
+                this.abas.SelectedTab = this.tabPage1;
                 // Hiding the search tab keeps the user on the form until Save or Undo. The IndexOf
                 // guards keep Remove and Add from running twice.
-                if (this.ntFrame1.TabPages.IndexOf(this.tabPage2) >= 0) this.ntFrame1.TabPages.Remove(this.tabPage2);
+                if (this.abas.TabPages.IndexOf(this.tabPage2) >= 0) this.abas.TabPages.Remove(this.tabPage2);
             }
             else
             {
                 
-                if (this.ntFrame1.TabPages.IndexOf(this.tabPage2) == -1) this.ntFrame1.TabPages.Add(this.tabPage2);
+                if (this.abas.TabPages.IndexOf(this.tabPage2) == -1) this.abas.TabPages.Add(this.tabPage2);
             }
 
             this.cmdNew.Enabled = !this.EditMode;
@@ -88,7 +88,7 @@ namespace FennoTra.Forms
 
         private void cmdNew_Click(object sender, EventArgs e)
         {
-            this.ntFrame1.SelectedTab = this.tabPage1;
+            this.abas.SelectedTab = this.tabPage1;
             this.EditMode = true;
             this.intermediador = null;
             AtualizarTela();
@@ -100,7 +100,7 @@ namespace FennoTra.Forms
         }
         private void cmdEdit_Click(object sender, EventArgs e)
         {
-            this.ntFrame1.SelectedTab = this.tabPage1;
+            this.abas.SelectedTab = this.tabPage1;
             this.EditMode = true;
             AtualizarTela();
             this.txtNome.Focus();
@@ -108,11 +108,11 @@ namespace FennoTra.Forms
         }
         private void cmdDelete_Click(object sender, EventArgs e)
         {
-            if (this.ntFrame1.SelectedTab == this.tabPage2)
+            if (this.abas.SelectedTab == this.tabPage2)
             {
                 // Switching tabs loads the grid's selected row, so the check below sees the row
                 // chosen in the grid.
-                this.ntFrame1.SelectedTab = this.tabPage1;
+                this.abas.SelectedTab = this.tabPage1;
                 Application.DoEvents();
             }
             if (this.intermediador == null) return;
@@ -120,31 +120,31 @@ namespace FennoTra.Forms
             daoIntermediador.Excluir(this.intermediador.Id_Intermed);
             this.intermediador = null;
             AtualizarTela();
-            this.ntFrame1.SelectedTab = this.tabPage2;
+            this.abas.SelectedTab = this.tabPage2;
         }
-        private void ntFrame1_Selected(object sender, TabControlEventArgs e)
+        private void abas_Selected(object sender, TabControlEventArgs e)
         {
-            if (this.ntFrame1.SelectedTab == this.tabPage1)
+            if (this.abas.SelectedTab == this.tabPage1)
             {
                 // With no row selected, the previous record stays loaded.
-                if (this.ntGrid1.SelectedRows.Count == 0) return;
-                this.intermediador = (Intermediador)this.ntGrid1.SelectedRows[0].DataBoundItem;
+                if (this.grdIntermediadores.SelectedRows.Count == 0) return;
+                this.intermediador = (Intermediador)this.grdIntermediadores.SelectedRows[0].DataBoundItem;
                 AtualizarTela();
             }
-            else if (this.ntFrame1.SelectedTab == this.tabPage2)
+            else if (this.abas.SelectedTab == this.tabPage2)
             {
                 // The list is reloaded each time the tab is shown, so saved changes appear.
-                ntGrid1.DataSourceSortable<Intermediador>(daoIntermediador.Listar());
-                this.ntGrid1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+                grdIntermediadores.DataSourceSortable<Intermediador>(daoIntermediador.Listar());
+                this.grdIntermediadores.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             }
         }
 
         private void cmdSelect_Click(object sender, EventArgs e)
         {
             // On the form tab, the record already loaded is returned.
-            if (this.ntFrame1.SelectedTab == this.tabPage2)
-                if (this.ntGrid1.SelectedRows.Count != 0)
-                    this.intermediador = (Intermediador)this.ntGrid1.SelectedRows[0].DataBoundItem;
+            if (this.abas.SelectedTab == this.tabPage2)
+                if (this.grdIntermediadores.SelectedRows.Count != 0)
+                    this.intermediador = (Intermediador)this.grdIntermediadores.SelectedRows[0].DataBoundItem;
             this.Close();
         }
         private void cmdSave_Click(object sender, EventArgs e)
@@ -176,11 +176,11 @@ namespace FennoTra.Forms
             this.Close();
         }
 
-        private void ntGrid1_DoubleClick(object sender, EventArgs e)
+        private void grdIntermediadores_DoubleClick(object sender, EventArgs e)
         {
             SelecionarRegistro(sender, e);
         }
-        private void ntGrid1_KeyDown(object sender, KeyEventArgs e)
+        private void grdIntermediadores_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)
                 SelecionarRegistro(sender, e);
@@ -188,7 +188,7 @@ namespace FennoTra.Forms
 
         private void SelecionarRegistro(object sender, EventArgs e)
         {
-            if (this.ntGrid1.SelectedRows.Count > 0)
+            if (this.grdIntermediadores.SelectedRows.Count > 0)
             {
                 // In picker mode this picks the row. Otherwise it opens the row for editing,
                 // unless an edit is already in progress.

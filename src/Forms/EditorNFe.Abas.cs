@@ -343,18 +343,18 @@ namespace FennoTra.Forms
                         if (nfeAtual.DestinoOperacao.Value == nfeDestino.Interestadual) txtNaturezaOperacao.Text += " de fora do Estado";
                     }
 
-                    ntFrame1.SelectTab(tabPage1);
+                    abas.SelectTab(tabPage1);
                     txtNaturezaOperacao.Focus();
                     txtNaturezaOperacao.SelectAll();
                     return;
                 // The cases that open a dialog end with break, so the check runs again afterwards;
                 // the cases that only move focus return, leaving the user to make the edit.
                 case eTipoErro.FaltaPagamento:
-                    ntFrame1.SelectTab(tabPage6);
+                    abas.SelectTab(tabPage6);
                     cmdAddPagamento_Click(sender, e);
                     break;
                 case eTipoErro.Duplicatas:
-                    ntFrame1.SelectTab(tabPage6);
+                    abas.SelectTab(tabPage6);
                     txtCobranca_ValorOrigFatura.Focus();
                     return;
                 case eTipoErro.SemNcm:
@@ -362,32 +362,32 @@ namespace FennoTra.Forms
                 case eTipoErro.CfopIncompatível:
                 case eTipoErro.PisCofins:
                 case eTipoErro.Imposto:
-                    ntFrame1.SelectTab(tabPage1);
+                    abas.SelectTab(tabPage1);
                     frmProduto f = new frmProduto(nfeAtual, erro.ItemComErro);
                     f.ShowDialog();
                     grdProdutos.Refresh();
                     break;
                 case eTipoErro.ConsumidorFinal:
-                    ntFrame1.SelectTab(tabPage3);
+                    abas.SelectTab(tabPage3);
                     cmbConsumidorFinal.Focus();
                     return;
                 case eTipoErro.DataSaída:
-                    ntFrame1.SelectTab(tabPage1);
+                    abas.SelectTab(tabPage1);
                     txtDataEmissao.Focus();
                     return;
                 case eTipoErro.EnderecoDestino:
-                    ntFrame1.SelectTab(tabPage3);
+                    abas.SelectTab(tabPage3);
                     ucEnderecoDestinatario.Focus();
                     return;
                 case eTipoErro.NotaRef:
-                    ntFrame1.SelectTab(tabPage9);
+                    abas.SelectTab(tabNotasRef);
                     txtChaveNFeRef.Focus();
                     return;
             }
 
             // When no errors remain, the analysis tab is opened.
             if (!nfeAtual.Erros.VerificarNFe()) //Verifica se existe mais erros. Se não, abre a análise
-                ntFrame1.SelectTab(tabPage4);
+                abas.SelectTab(tabDetalhes);
         }
 
         private void txtDestCpfCnpj_Validated(object sender, EventArgs e)
@@ -411,7 +411,7 @@ namespace FennoTra.Forms
             }
             else if (string.IsNullOrWhiteSpace(nfeAtual.Destinatario.NomeRazao.Value))
             {
-                ntFrame1.SelectTab("tabPage3");
+                abas.SelectTab("tabPage3");
                 txtDestNomeRazao.Focus();
             }
 
@@ -441,8 +441,8 @@ namespace FennoTra.Forms
         {
             // Moves focus to the next control after the name instead of staying on the tab's
             // current field.
-            ntFrame1.SelectedTab.Focus();
-            this.SelectNextControl(ntFrame1, true, true, true, true);
+            abas.SelectedTab.Focus();
+            this.SelectNextControl(abas, true, true, true, true);
         }
 
         private void cmdSalvar_Click(object sender, EventArgs e)
@@ -466,7 +466,7 @@ namespace FennoTra.Forms
             nfeAtual.Erros.VerificarNFe();
             if (nfeAtual.Erros.ListagemErros.Count > 0)
             {
-                ntFrame1.SelectTab(tabPage4);
+                abas.SelectTab(tabDetalhes);
                 grdErros.Refresh();
 
                 if (nfeAtual.Erros.PodeTentarNaSefaz)

@@ -49,7 +49,7 @@ namespace FennoTra.Forms
             ntLabel60 = new ntLabel();
             txtTotalNota = new ntTextNumber();
             ntLabel72 = new ntLabel();
-            tabPage9 = new TabPage();
+            tabNotasRef = new TabPage();
             cmdDeleteNotaRef = new ntButton();
             cmdAddEcfRef = new ntButton();
             cmdAddChaveNFe = new ntButton();
@@ -230,8 +230,8 @@ namespace FennoTra.Forms
             txtNumero = new ntMaskedTextBox();
             ntLabel2 = new ntLabel();
             ntLabel1 = new ntLabel();
-            ntFrame1 = new ntFrame();
-            tabPage4 = new TabPage();
+            abas = new ntFrame();
+            tabDetalhes = new TabPage();
             cmdVerificarStatus = new ntButton();
             grdErros = new ntGrid();
             DescricaoErro = new DataGridViewTextBoxColumn();
@@ -262,7 +262,7 @@ namespace FennoTra.Forms
             cmdEmitir = new ntButton();
             cmdArquivos = new ntButton();
             tabPage8.SuspendLayout();
-            tabPage9.SuspendLayout();
+            tabNotasRef.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)grdNotaRef).BeginInit();
             tabPage7.SuspendLayout();
             tabPage6.SuspendLayout();
@@ -276,8 +276,8 @@ namespace FennoTra.Forms
             tabPage2.SuspendLayout();
             tabPage1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)grdProdutos).BeginInit();
-            ((System.Windows.Forms.Control)ntFrame1).SuspendLayout();
-            tabPage4.SuspendLayout();
+            ((System.Windows.Forms.Control)abas).SuspendLayout();
+            tabDetalhes.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)grdErros).BeginInit();
             ((System.ComponentModel.ISupportInitialize)grdCartaCorrecao).BeginInit();
             SuspendLayout();
@@ -772,28 +772,28 @@ namespace FennoTra.Forms
             ntLabel72.TabIndex = 10;
             ntLabel72.Text = "TOTAL DA NOTA";
             // 
-            // tabPage9
+            // tabNotasRef
             // 
-            tabPage9.BackColor = SystemColors.Control;
-            tabPage9.Controls.Add(cmdDeleteNotaRef);
-            tabPage9.Controls.Add(cmdAddEcfRef);
-            tabPage9.Controls.Add(cmdAddChaveNFe);
-            tabPage9.Controls.Add(txtEcfCOO);
-            tabPage9.Controls.Add(ntLabel35);
-            tabPage9.Controls.Add(txtEcfSeq);
-            tabPage9.Controls.Add(ntLabel36);
-            tabPage9.Controls.Add(ntLabel57);
-            tabPage9.Controls.Add(txtChaveNFeRef);
-            tabPage9.Controls.Add(ntLabel58);
-            tabPage9.Controls.Add(ntLabel59);
-            tabPage9.Controls.Add(grdNotaRef);
-            tabPage9.Location = new Point(4, 23);
-            tabPage9.Name = "tabPage9";
-            tabPage9.Padding = new Padding(3);
-            tabPage9.Size = new Size(802, 335);
-            tabPage9.TabIndex = 8;
-            tabPage9.Text = "Notas Ref.";
-            tabPage9.Enter += new EventHandler(tabPage9_Enter);
+            tabNotasRef.BackColor = SystemColors.Control;
+            tabNotasRef.Controls.Add(cmdDeleteNotaRef);
+            tabNotasRef.Controls.Add(cmdAddEcfRef);
+            tabNotasRef.Controls.Add(cmdAddChaveNFe);
+            tabNotasRef.Controls.Add(txtEcfCOO);
+            tabNotasRef.Controls.Add(ntLabel35);
+            tabNotasRef.Controls.Add(txtEcfSeq);
+            tabNotasRef.Controls.Add(ntLabel36);
+            tabNotasRef.Controls.Add(ntLabel57);
+            tabNotasRef.Controls.Add(txtChaveNFeRef);
+            tabNotasRef.Controls.Add(ntLabel58);
+            tabNotasRef.Controls.Add(ntLabel59);
+            tabNotasRef.Controls.Add(grdNotaRef);
+            tabNotasRef.Location = new Point(4, 23);
+            tabNotasRef.Name = "tabNotasRef";
+            tabNotasRef.Padding = new Padding(3);
+            tabNotasRef.Size = new Size(802, 335);
+            tabNotasRef.TabIndex = 8;
+            tabNotasRef.Text = "Notas Ref.";
+            tabNotasRef.Enter += new EventHandler(tabNotasRef_Enter);
             // 
             // cmdDeleteNotaRef
             // 
@@ -2833,49 +2833,49 @@ namespace FennoTra.Forms
             ntLabel1.TabIndex = 5;
             ntLabel1.Text = "Série:";
             // 
-            // ntFrame1
+            // abas
             // 
-            ntFrame1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            ntFrame1.Controls.Add(tabPage1);
-            ntFrame1.Controls.Add(tabPage2);
-            ntFrame1.Controls.Add(tabPage3);
-            ntFrame1.Controls.Add(tabPage5);
-            ntFrame1.Controls.Add(tabPage6);
-            ntFrame1.Controls.Add(tabPage7);
-            ntFrame1.Controls.Add(tabPage9);
-            ntFrame1.Controls.Add(tabPage8);
-            ntFrame1.Controls.Add(tabPage4);
-            ntFrame1.Location = new Point(2, 70);
-            ntFrame1.Name = "ntFrame1";
-            ntFrame1.SelectedIndex = 0;
-            ntFrame1.Size = new Size(810, 362);
-            ntFrame1.TabIndex = 6;
-            ntFrame1.Selected += new TabControlEventHandler(ntFrame1_Selected);
+            abas.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            abas.Controls.Add(tabPage1);
+            abas.Controls.Add(tabPage2);
+            abas.Controls.Add(tabPage3);
+            abas.Controls.Add(tabPage5);
+            abas.Controls.Add(tabPage6);
+            abas.Controls.Add(tabPage7);
+            abas.Controls.Add(tabNotasRef);
+            abas.Controls.Add(tabPage8);
+            abas.Controls.Add(tabDetalhes);
+            abas.Location = new Point(2, 70);
+            abas.Name = "abas";
+            abas.SelectedIndex = 0;
+            abas.Size = new Size(810, 362);
+            abas.TabIndex = 6;
+            abas.Selected += new TabControlEventHandler(abas_Selected);
             // 
-            // tabPage4
+            // tabDetalhes
             // 
-            tabPage4.Controls.Add(cmdVerificarStatus);
-            tabPage4.Controls.Add(grdErros);
-            tabPage4.Controls.Add(txtDataHoraAutorizacao);
-            tabPage4.Controls.Add(cmdCancelarNFe);
-            tabPage4.Controls.Add(cmdAddCartaCorrecao);
-            tabPage4.Controls.Add(grdCartaCorrecao);
-            tabPage4.Controls.Add(ntLabel80);
-            tabPage4.Controls.Add(txtMotivoCancelamento);
-            tabPage4.Controls.Add(ntLabel79);
-            tabPage4.Controls.Add(txtChaveCancelamento);
-            tabPage4.Controls.Add(ntLabel78);
-            tabPage4.Controls.Add(ntLabel77);
-            tabPage4.Controls.Add(txtChaveNFe);
-            tabPage4.Controls.Add(ntLabel76);
-            tabPage4.Location = new Point(4, 23);
-            tabPage4.Name = "tabPage4";
-            tabPage4.Padding = new System.Windows.Forms.Padding(3);
-            tabPage4.Size = new Size(802, 335);
-            tabPage4.TabIndex = 9;
-            tabPage4.Text = "Detalhes";
-            tabPage4.UseVisualStyleBackColor = true;
-            tabPage4.Enter += new EventHandler(tabPage4_Enter);
+            tabDetalhes.Controls.Add(cmdVerificarStatus);
+            tabDetalhes.Controls.Add(grdErros);
+            tabDetalhes.Controls.Add(txtDataHoraAutorizacao);
+            tabDetalhes.Controls.Add(cmdCancelarNFe);
+            tabDetalhes.Controls.Add(cmdAddCartaCorrecao);
+            tabDetalhes.Controls.Add(grdCartaCorrecao);
+            tabDetalhes.Controls.Add(ntLabel80);
+            tabDetalhes.Controls.Add(txtMotivoCancelamento);
+            tabDetalhes.Controls.Add(ntLabel79);
+            tabDetalhes.Controls.Add(txtChaveCancelamento);
+            tabDetalhes.Controls.Add(ntLabel78);
+            tabDetalhes.Controls.Add(ntLabel77);
+            tabDetalhes.Controls.Add(txtChaveNFe);
+            tabDetalhes.Controls.Add(ntLabel76);
+            tabDetalhes.Location = new Point(4, 23);
+            tabDetalhes.Name = "tabDetalhes";
+            tabDetalhes.Padding = new System.Windows.Forms.Padding(3);
+            tabDetalhes.Size = new Size(802, 335);
+            tabDetalhes.TabIndex = 9;
+            tabDetalhes.Text = "Detalhes";
+            tabDetalhes.UseVisualStyleBackColor = true;
+            tabDetalhes.Enter += new EventHandler(tabDetalhes_Enter);
             // 
             // cmdVerificarStatus
             // 
@@ -3214,7 +3214,7 @@ namespace FennoTra.Forms
             Controls.Add(txtDestCpfCnpj);
             Controls.Add(cmbTipoDocumento);
             Controls.Add(ntLabel5);
-            Controls.Add(ntFrame1);
+            Controls.Add(abas);
             Controls.Add(cmdArquivos);
             EditMode = true;
             EnterProximoCampo = true;
@@ -3227,8 +3227,8 @@ namespace FennoTra.Forms
             Load += new EventHandler(EditorNFe_Load);
             tabPage8.ResumeLayout(false);
             tabPage8.PerformLayout();
-            tabPage9.ResumeLayout(false);
-            tabPage9.PerformLayout();
+            tabNotasRef.ResumeLayout(false);
+            tabNotasRef.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)grdNotaRef).EndInit();
             tabPage7.ResumeLayout(false);
             tabPage7.PerformLayout();
@@ -3249,9 +3249,9 @@ namespace FennoTra.Forms
             tabPage1.ResumeLayout(false);
             tabPage1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)grdProdutos).EndInit();
-            ((System.Windows.Forms.Control)ntFrame1).ResumeLayout(false);
-            tabPage4.ResumeLayout(false);
-            tabPage4.PerformLayout();
+            ((System.Windows.Forms.Control)abas).ResumeLayout(false);
+            tabDetalhes.ResumeLayout(false);
+            tabDetalhes.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)grdErros).EndInit();
             ((System.ComponentModel.ISupportInitialize)grdCartaCorrecao).EndInit();
             ResumeLayout(false);

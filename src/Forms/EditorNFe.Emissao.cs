@@ -166,14 +166,14 @@ namespace FennoTra.Forms
 
         }
 
-        private void tabPage4_Enter(object sender, EventArgs e)
+        private void tabDetalhes_Enter(object sender, EventArgs e)
         {
             // Errors are rechecked on this tab only in edit mode.
             if (EditMode)
                 nfeAtual.Erros.VerificarNFe();
         }
 
-        private void tabPage9_Enter(object sender, System.EventArgs e)
+        private void tabNotasRef_Enter(object sender, System.EventArgs e)
         {
 
             grdNotaRef.Refresh();
@@ -234,7 +234,7 @@ namespace FennoTra.Forms
             if (String.IsNullOrWhiteSpace(nfeAtual.Destinatario.Endereco.UF.Value))
             {
                 Message_Box.Aviso("Preencher o endereço do Destinatário primeiro", "Alerta");
-                ntFrame1.SelectedTab = tabPage3;
+                abas.SelectedTab = tabPage3;
                 ntFrame2.SelectedTab = tabPage10;
                 ucEnderecoDestinatario.Focus();
                 return;
@@ -383,7 +383,7 @@ namespace FennoTra.Forms
             }
         }
 
-        private void ntFrame1_Selected(object sender, TabControlEventArgs e)
+        private void abas_Selected(object sender, TabControlEventArgs e)
         {
             txtInformacaoContribuinteAUTO.Text = nfeAtual.Informacoes.InformacaoAutomatica;
         }

@@ -16,7 +16,7 @@ namespace FennoTra.Forms
         public ntNFe nfeAtual;
 
         private System.Windows.Forms.TabPage tabPage8;
-        private System.Windows.Forms.TabPage tabPage9;
+        private System.Windows.Forms.TabPage tabNotasRef;
         private System.Windows.Forms.TabPage tabPage7;
         private System.Windows.Forms.TabPage tabPage6;
         private System.Windows.Forms.TabPage tabPage5;
@@ -62,7 +62,7 @@ namespace FennoTra.Forms
         private ntMaskedTextBox txtNumero;
         private ntLabel ntLabel2;
         private ntLabel ntLabel1;
-        private ntFrame ntFrame1;
+        private ntFrame abas;
         private ntText txtTranspMunicipio;
         private ntLabel ntLabel29;
         private ntText txtTranspUF;
@@ -197,7 +197,7 @@ namespace FennoTra.Forms
         private ntTextNumber txtCobranca_DescontoFatura;
         private ntLabel ntLabel75;
         private ntButton cmdEmitir;
-        private System.Windows.Forms.TabPage tabPage4;
+        private System.Windows.Forms.TabPage tabDetalhes;
         private ntButton cmdAddCartaCorrecao;
         private ntGrid grdCartaCorrecao;
         private ntLabel ntLabel80;

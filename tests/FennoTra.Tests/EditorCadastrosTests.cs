@@ -126,7 +126,7 @@ namespace FennoTra.Tests
                 Assert.Equal(new[] { "B2 CLIENTE PJ", "123456789012", "b2@exemplo.com.br", "AVENIDA RIO BRANCO", "3304557", "RJ" },
                     new[] { d.NomeRazao.Value, d.InscricaoEstadual.Value, d.Email.Value, d.Endereco.Logradouro.Value, d.Endereco.cMunicipio.Value, d.Endereco.UF.Value });
                 // Filled while its tab was hidden, the address shows its masked boxes once the tab opens.
-                Campo<TabControl>(e, "ntFrame1").SelectedTab = Campo<TabPage>(e, "tabPage3");
+                Campo<TabControl>(e, "abas").SelectedTab = Campo<TabPage>(e, "tabPage3");
                 Application.DoEvents();
                 var uc = Campo<ucEndereco>(e, "ucEnderecoDestinatario");
                 Assert.Equal("20040-002", Mostrado(Campo<ntMaskedTextBox>(uc, "txtCep")));
@@ -343,7 +343,7 @@ namespace FennoTra.Tests
                 Assert.Equal(new[] { "NFe - " + Chave, "ECF - 005 - 0000123" }, e.nfeAtual.NotaRef.Select(n => n.Descricao));
 
                 var grid = Campo<ntGrid>(e, "grdNotaRef");
-                Campo<TabControl>(e, "ntFrame1").SelectedTab = Campo<TabPage>(e, "tabPage9");
+                Campo<TabControl>(e, "abas").SelectedTab = Campo<TabPage>(e, "tabNotasRef");
                 Application.DoEvents();
                 Clipboard.SetText("vazio");
                 grid.ClearSelection();

@@ -280,7 +280,7 @@ namespace FennoTra.Tests
             nfe.Cobranca.Pagamentos.Clear();
             using (var e = Editor(nfe))
             {
-                Chamar(e, "tabPage4_Enter");
+                Chamar(e, "tabDetalhes_Enter");
                 var grade = Campo<ntGrid>(e, "grdErros");
                 Assert.Equal(new[] { eTipoErro.NaturezaDaOperacao, eTipoErro.FaltaPagamento }, grade.Rows.Cast<DataGridViewRow>().Select(r => ((nfeErro)r.DataBoundItem).TipoErro).ToArray());
                 Assert.Equal(System.Drawing.Color.OrangeRed, grade.Rows[0].Cells[0].InheritedStyle.BackColor);

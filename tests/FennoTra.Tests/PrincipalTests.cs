@@ -295,10 +295,10 @@ namespace FennoTra.Tests
 
                 Chamar(c, "cmdDelete_Click");
                 Assert.Null(doBanco());
-                Assert.DoesNotContain(Campo<ntGrid>(c, "ntGrid1").Rows.Cast<DataGridViewRow>(), r => ((Intermediador)r.DataBoundItem).Id_Intermed == id);
+                Assert.DoesNotContain(Campo<ntGrid>(c, "grdIntermediadores").Rows.Cast<DataGridViewRow>(), r => ((Intermediador)r.DataBoundItem).Id_Intermed == id);
 
                 // Novo com a aba de pesquisa à vista e uma linha escolhida: um intermediador vazio, salvo como outra linha
-                Campo<ntGrid>(c, "ntGrid1").Rows.Cast<DataGridViewRow>().Single(r => ((Intermediador)r.DataBoundItem).Id_Intermed == 1).Selected = true;
+                Campo<ntGrid>(c, "grdIntermediadores").Rows.Cast<DataGridViewRow>().Single(r => ((Intermediador)r.DataBoundItem).Id_Intermed == 1).Selected = true;
                 Chamar(c, "cmdNew_Click");
                 Application.DoEvents();
                 Assert.Equal("", Campo<ntText>(c, "txtNome").Text);
@@ -326,7 +326,7 @@ namespace FennoTra.Tests
                 Assert.Equal(escolhe, e.nfeAtual.Intermediador.Id_Intermediador.Habilitado);
                 AoAbrir<Cad_Intermediador>(c =>
                 {
-                    var grid = Campo<ntGrid>(c, "ntGrid1");
+                    var grid = Campo<ntGrid>(c, "grdIntermediadores");
                     grid.ClearSelection();
                     grid.Rows.Cast<DataGridViewRow>().Single(r => ((Intermediador)r.DataBoundItem).Id_Intermed == inter.Id_Intermed).Selected = true;
                     Chamar(c, "cmdSelect_Click");
@@ -373,7 +373,7 @@ namespace FennoTra.Tests
             using (var e = new EditorNFe())
             {
                 e.Show();
-                Campo<TabControl>(e, "ntFrame1").SelectedTab = Campo<TabPage>(e, "tabPage2");
+                Campo<TabControl>(e, "abas").SelectedTab = Campo<TabPage>(e, "tabPage2");
                 var txt = Campo<ntText>(e, "txtEmitenteFantasia");
                 txt.Text = fantasia;
                 txt.DataBindings["Text"].WriteValue();
