@@ -43,11 +43,11 @@ namespace FennoTra.Boleto
                 List<BoletoCFG> LstBoletoCFG = ent.BoletoCFG.ToList();
                 foreach (BoletoCFG item in LstBoletoCFG)
                 {
-                    clBoletoCFG car = clBoletoCFG.LoadCfgJSON(item.id_BoletoCFG
+                    clBoletoCFG cfg = clBoletoCFG.LoadCfgJSON(item.id_BoletoCFG
                         , item.DescricaoCFG, item.pastaArqRemessa, item.pastaArqRetorno
                         , item.banco, item.agencia, item.agenciaDV, item.conta, item.contaDV
                         , item.carteira, item.carteiraTipo, item.CnabTipo, item.CfgDetalhada);
-                    ListaBoletosCFG.Add(car);
+                    ListaBoletosCFG.Add(cfg);
                 }
             }
             grdConfiguracoes.DataSourceSortable<clBoletoCFG>(ListaBoletosCFG);
@@ -197,11 +197,11 @@ namespace FennoTra.Boleto
                 List<BoletoCFG> LstBoletoCFG = ent.BoletoCFG.ToList();
                 foreach (BoletoCFG item in LstBoletoCFG)
                 {
-                    clBoletoCFG car = clBoletoCFG.LoadCfgJSON(item.id_BoletoCFG
+                    clBoletoCFG cfg = clBoletoCFG.LoadCfgJSON(item.id_BoletoCFG
                         , item.DescricaoCFG, item.pastaArqRemessa, item.pastaArqRetorno
                         , item.banco, item.agencia, item.agenciaDV, item.conta, item.contaDV
                         , item.carteira, item.carteiraTipo, item.CnabTipo, item.CfgDetalhada);
-                    ListaBoletosCFG.Add(car);
+                    ListaBoletosCFG.Add(cfg);
                 }
             }
             cfgBoleto = new clBoletoCFG();

@@ -397,8 +397,8 @@ namespace FennoTra.Forms
         /// </summary>
         public void Atualizar()
         {
-            string tx = " idVenda: " + nfeAtual.ID.ToString();
-            this.Text = "Nota Fiscal" + tx;
+            string sufixoTitulo = " idVenda: " + nfeAtual.ID.ToString();
+            this.Text = "Nota Fiscal" + sufixoTitulo;
             // Editing is enabled first and then turned off by each blocking state, so calling this
             // again after a state change unlocks the form only when no blocking flag is set.
             base.EditMode = true;
@@ -406,7 +406,7 @@ namespace FennoTra.Forms
             {
                 base.EditMode = false;
                 this.BackColor = System.Drawing.Color.LightBlue;
-                this.Text = "Nota Fiscal EMITIDA" + tx;
+                this.Text = "Nota Fiscal EMITIDA" + sufixoTitulo;
             }
 
             // Homologation does not change EditMode. It only hides Emitir and changes the colour
@@ -415,28 +415,28 @@ namespace FennoTra.Forms
             {
                 cmdEmitir.Visible = false;
                 this.BackColor = System.Drawing.Color.Yellow;
-                this.Text = "Ambiente de Homologação" + tx;
+                this.Text = "Ambiente de Homologação" + sufixoTitulo;
             }
 
             if (nfeAtual.Status.LoteRecebido)
             {
                 base.EditMode = false;
                 this.BackColor = System.Drawing.Color.Yellow;
-                this.Text = "Nota Fiscal LOTE RECEBIDO" + tx;
+                this.Text = "Nota Fiscal LOTE RECEBIDO" + sufixoTitulo;
             }
 
             if (nfeAtual.Status.Cancelada)
             {
                 base.EditMode = false;
                 this.BackColor = System.Drawing.Color.Red;
-                this.Text = "Nota Fiscal CANCELADA" + tx;
+                this.Text = "Nota Fiscal CANCELADA" + sufixoTitulo;
             }
 
             if (nfeAtual.Status.Inutilizada)
             {
                 base.EditMode = false;
                 this.BackColor = System.Drawing.Color.Red;
-                this.Text = "Nota Fiscal INUTILIZADA" + tx;
+                this.Text = "Nota Fiscal INUTILIZADA" + sufixoTitulo;
             }
 
             // Copied only after every state check, so SempreEditando matches the final EditMode.

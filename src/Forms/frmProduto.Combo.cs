@@ -78,16 +78,16 @@ namespace FennoTra.Forms
                             // Each item's discount is its share of the difference, e.g. items
                             // totalling 100 against a combo of 90 give a ratio of 0.1, so an item
                             // of 30 gets a discount of 3.00.
-                            decimal ValorPago = Math.Round((itensAdicionar[i].Total) * Proporcao, 2);
+                            decimal DescontoItem = Math.Round((itensAdicionar[i].Total) * Proporcao, 2);
 
                             // An item whose discount would bring it to zero or below gets no
                             // discount here; the loop below makes up the rest.
-                            if (itensAdicionar[i].Total - ValorPago <= 0)
+                            if (itensAdicionar[i].Total - DescontoItem <= 0)
                             { /*NADA*/ }
                             else
                             {
-                                itensAdicionar[i].Desconto += ValorPago;
-                                DescontoAtual += ValorPago;
+                                itensAdicionar[i].Desconto += DescontoItem;
+                                DescontoAtual += DescontoItem;
                             }
                         }
 
@@ -129,14 +129,14 @@ namespace FennoTra.Forms
                         decimal DiferencaAcrescimo = DiferencaValores * -1;
                         // The ratio of the surcharge to the items' total; each item's price is
                         // raised by this share.
-                        decimal ValorTotalItens = DiferencaAcrescimo / valorTotalDosItensCalculado;
+                        decimal ProporcaoAcrescimo = DiferencaAcrescimo / valorTotalDosItensCalculado;
 
                         decimal TotalAdicionado = 0.00m;
 
                         for (int i = 0; i < itensAdicionar.Count; i++)
                         {
                             decimal TotalAtualSemAcrescimo = itensAdicionar[i].Total;
-                            decimal PrecoAcrescimo = Math.Round(itensAdicionar[i].Total * ValorTotalItens, 2) + TotalAtualSemAcrescimo;
+                            decimal PrecoAcrescimo = Math.Round(itensAdicionar[i].Total * ProporcaoAcrescimo, 2) + TotalAtualSemAcrescimo;
 
                             itensAdicionar[i].Desconto = 0;
                             // The surcharge goes into the unit price instead of a discount,
