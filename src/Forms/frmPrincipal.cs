@@ -307,8 +307,6 @@ namespace FennoTra.Forms
 
             if (ntGrid1.SelectedRows.Count >= 1)
             {
-                EditorNFe frm = new EditorNFe();
-
                 daoVendas.pocoNFe dadoNFe = (daoVendas.pocoNFe)ntGrid1.SelectedRows[0].DataBoundItem;
 
                 // Only drafts and rejected invoices may be deleted. The check is a
