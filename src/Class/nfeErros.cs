@@ -74,8 +74,8 @@ namespace FennoTra.Class {
                     if (nfe.Cobranca.TotalPagamentos.Value == 0m) ListagemErros.Add(new nfeErro(eTipoErro.FaltaPagamento, "Obrigatório informar os meios de Pagamento"));
             }
 
-            decimal T = nfe.Cobranca.Duplicatas.Sum(d => d.ValorDuplicata);
-            if (nfe.Cobranca.FaturaValorLiquido.Value != T) ListagemErros.Add(new nfeErro(eTipoErro.Duplicatas, "Soma das parcelar difere do Valor Líquido da Fatura"));
+            decimal somaDuplicatas = nfe.Cobranca.Duplicatas.Sum(d => d.ValorDuplicata);
+            if (nfe.Cobranca.FaturaValorLiquido.Value != somaDuplicatas) ListagemErros.Add(new nfeErro(eTipoErro.Duplicatas, "Soma das parcelar difere do Valor Líquido da Fatura"));
             // Warns only when neither the net nor the original invoice value equals the invoice
             // total, so an invoice matching the total before its discount passes.
             if (nfe.Cobranca.FaturaValorLiquido.Value != 0m)
@@ -87,9 +87,9 @@ namespace FennoTra.Class {
             // The municipality code must have 7 characters. Its first two digits must equal the
             // state code, so an unparsable prefix leaves 0 and fails the comparison.
             if (nfe.Destinatario.Endereco.cMunicipio.Value.ToString().Length < 7) ListagemErros.Add(new nfeErro(eTipoErro.EnderecoDestino, "Código do Município inválido"));
-            int TEMP = -1;
-            int.TryParse(nfe.Destinatario.Endereco.cMunicipio.Value.PadRight(2).Substring(0, 2), out TEMP);
-            if (TEMP != FennoTra.Class.DAL.tabelas.CódigoUF(nfe.Destinatario.Endereco.UF.Value)) ListagemErros.Add(new nfeErro(eTipoErro.EnderecoDestino, "Código do Município do IBGE não pertence à UF"));
+            int codigoUFDoMunicipio = -1;
+            int.TryParse(nfe.Destinatario.Endereco.cMunicipio.Value.PadRight(2).Substring(0, 2), out codigoUFDoMunicipio);
+            if (codigoUFDoMunicipio != FennoTra.Class.DAL.tabelas.CódigoUF(nfe.Destinatario.Endereco.UF.Value)) ListagemErros.Add(new nfeErro(eTipoErro.EnderecoDestino, "Código do Município do IBGE não pertence à UF"));
             if (string.IsNullOrWhiteSpace(nfe.Destinatario.Endereco.Numero.Value)) ListagemErros.Add(new nfeErro(eTipoErro.EnderecoDestino, "Obrigatório o preenchimento do campo Número do endereço de destino"));
             if (string.IsNullOrWhiteSpace(nfe.Destinatario.Endereco.Bairro.Value)) ListagemErros.Add(new nfeErro(eTipoErro.EnderecoDestino, "Obrigatório o preenchimento do campo Bairro do endereço de destino"));
             // Same state for sender and recipient requires an internal destination, and different
@@ -100,13 +100,13 @@ namespace FennoTra.Class {
             int cstCson, cstPis, cstCofins;
             string PrimeiroDigitoCFOP;
             foreach (nfeItem item in nfe.Itens) {
-                int T2 = item.nCM.Value.Replace(".", "").Trim().Length;
+                int tamanho = item.nCM.Value.Replace(".", "").Trim().Length;
                 if (string.IsNullOrWhiteSpace(item.nCM.Value.Replace(".", ""))) ListagemErros.Add(new nfeErro(eTipoErro.SemNcm, "NCM é obrigatório, mercadoria: " + item.Descricao) { ItemComErro = item });
-                else if (!T2.InList(0, 2, 8)) ListagemErros.Add(new nfeErro(eTipoErro.SemNcm, "NCM com tamanho incorreto: " + item.Descricao) { ItemComErro = item });
+                else if (!tamanho.InList(0, 2, 8)) ListagemErros.Add(new nfeErro(eTipoErro.SemNcm, "NCM com tamanho incorreto: " + item.Descricao) { ItemComErro = item });
                 else if (item.deOlhoNoImposto != null && !item.deOlhoNoImposto.Ncm_IsValid()) ListagemErros.Add(new nfeErro(eTipoErro.SemNcm, item.deOlhoNoImposto.GetMensagemErro() + ": " + item.Descricao) { ItemComErro = item });
 
-                T2 = item.nCMEX.Value.Trim().Length;
-                if (!T2.InList(0, 2, 3)) ListagemErros.Add(new nfeErro(eTipoErro.SemNcm, "NCM EX com tamanho incorreto: " + item.Descricao) { ItemComErro = item });
+                tamanho = item.nCMEX.Value.Trim().Length;
+                if (!tamanho.InList(0, 2, 3)) ListagemErros.Add(new nfeErro(eTipoErro.SemNcm, "NCM EX com tamanho incorreto: " + item.Descricao) { ItemComErro = item });
 
                 // The "0" prefix lets an empty code parse as 0. Non-digit text still throws
                 // FormatException.
