@@ -107,12 +107,12 @@ namespace FennoTra.Class {
             }
             
             if (campo.InList("Pagamentos")) {
-                decimal t = 0m;
+                decimal total = 0m;
                 foreach (nfePagamento item in Pagamentos) {
-                    t += item.Valor;
+                    total += item.Valor;
                 }
 
-                TotalPagamentos.Value = t;
+                TotalPagamentos.Value = total;
             }
 
             // Change is what was paid beyond the invoice total, never negative. Example: 120.00

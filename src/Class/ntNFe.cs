@@ -213,16 +213,16 @@ namespace FennoTra.Class
 
             // The note is saved after the send whether or not the send succeeded, so the result of
             // a rejected send is recorded as well.
-            var eretf = Vinco.Emitir_NFe(this, out pdfPath);
+            var emitida = Vinco.Emitir_NFe(this, out pdfPath);
             if (!daoVendas.salvarNFeSQL(this))
             {
                 Message_Box.Aviso("Falha ao salvar os dados da NFe no banco de dados", "Alerta", 0);
             }
             // The quote is settled only when the send succeeds. A failed save does not block this,
             // it only shows a warning.
-            if (eretf) BaixarOrcamento();
+            if (emitida) BaixarOrcamento();
 
-            return eretf;
+            return emitida;
         }
 
 
@@ -292,7 +292,7 @@ namespace FennoTra.Class
 
                 if (!nfe.CorrigirDetalhesAntesDeEmitir()) return false;
 
-                var eretf = Vinco.Emitir_NFe(nfe, out pdfPath);
+                var emitida = Vinco.Emitir_NFe(nfe, out pdfPath);
 
                 if (!daoVendas.salvarNFeSQL(nfe))
                 {
@@ -300,12 +300,12 @@ namespace FennoTra.Class
                     return false;
                 }
                 // In the test flow, the quote is settled only on this machine name.
-                if (eretf && Environment.MachineName == "DEV1")
+                if (emitida && Environment.MachineName == "DEV1")
                 {
                     nfe.BaixarOrcamento();
                 }
 
-                return eretf;
+                return emitida;
             }
             catch (Exception)
             {
@@ -440,8 +440,8 @@ namespace FennoTra.Class
             }
             // A quote that is already in the sold list is refused, so the same quote cannot be
             // imported twice.
-            var orcTemp = orc.ListarOrcamentosVendidos().Where(o => o.Codigo == orc.OrcamentoAtivo.Codigo).FirstOrDefault();
-            if (orcTemp != null)
+            var orcVendido = orc.ListarOrcamentosVendidos().Where(o => o.Codigo == orc.OrcamentoAtivo.Codigo).FirstOrDefault();
+            if (orcVendido != null)
             {
                 System.Windows.Forms.MessageBox.Show("Este orçamento já foi incluído nesta venda", "Erro no orçamento", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
@@ -688,12 +688,12 @@ namespace FennoTra.Class
             // into the new item. A blank rate is passed as null.
             if (!String.IsNullOrWhiteSpace(io.Aliquota))
             {
-                decimal AContinha = 0;
+                decimal aliquota = 0;
                 // A "0" is put in front so that values like ".5" still parse. If parsing fails,
                 // the rate stays 0.
-                decimal.TryParse("0" + io.Aliquota, NumberStyles.Any, CultureInfo.InvariantCulture, out AContinha);
+                decimal.TryParse("0" + io.Aliquota, NumberStyles.Any, CultureInfo.InvariantCulture, out aliquota);
 
-                daoMercadorias.CadastrarNovaMercadoria(io.CodBar, io.Descricao, io.ValorUnitario, io.Tipo, io.SiglaUnidade, AContinha, io.CstIcms, io.Ncm);
+                daoMercadorias.CadastrarNovaMercadoria(io.CodBar, io.Descricao, io.ValorUnitario, io.Tipo, io.SiglaUnidade, aliquota, io.CstIcms, io.Ncm);
             }
             else
             {

@@ -295,7 +295,7 @@ namespace FennoTra.Class.DAL
                 nfe.CodVendedor.Value = f.VendaItens.FirstOrDefault().cod_vendedor.ToString("00");
                 daoVendas.preencherVendedor(nfe);
             }
-            decimal ratioDesconto = 0;
+            decimal descontoRateio = 0;
             foreach (var vendaitem in f.VendaItens)
             {
                 // Cancelled items and kit components are skipped; only the lines that form the
@@ -308,7 +308,7 @@ namespace FennoTra.Class.DAL
                 item.qtdComercial.Value = vendaitem.quantidade;
                 item.valorComercial.Value = vendaitem.ValorUnitario ?? 0;
                 item.desconto.Value = vendaitem.Desconto;
-                ratioDesconto += vendaitem.DescontoRateio;
+                descontoRateio += vendaitem.DescontoRateio;
                 // The tag in Obs records which document the item came from, using the invoice's
                 // own id.
                 if (f.Modelo == "55" && f.Numero == -1) item.Obs = "<PNFE" + nfe.ID.ToString() + ">" + vendaitem.Obs;
@@ -336,7 +336,7 @@ namespace FennoTra.Class.DAL
             }
             // When items carry a spread-out share of the sale discount, that sum is used instead
             // of the header discount so the same discount is not added twice.
-            if (ratioDesconto != 0) nfe.Cobranca.Desconto.Value += ratioDesconto;
+            if (descontoRateio != 0) nfe.Cobranca.Desconto.Value += descontoRateio;
             else nfe.Cobranca.Desconto.Value += f.Desconto.GetValueOrDefault();
 
             nfe.Transporte.Despesas.Value += f.Acrescimo.GetValueOrDefault();

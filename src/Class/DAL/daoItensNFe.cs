@@ -129,14 +129,14 @@ namespace FennoTra.Class.DAL
                 if (prodSQL.Mercadoria.pFCP.GetValueOrDefault() != 0)
                 {
                     // A non-numeric CST/CSOSN parses to 0, which falls into the FCP group below.
-                    int x = 0;
-                    int.TryParse(item.Imposto.Cst_Csons_ICMS.Value, out x);
+                    int cstICMS = 0;
+                    int.TryParse(item.Imposto.Cst_Csons_ICMS.Value, out cstICMS);
                     
-                    if (x.InList(0, 10, 20, 51, 70, 90)) //Situacoes que achei no fim do manual que permitiria o FCP
+                    if (cstICMS.InList(0, 10, 20, 51, 70, 90)) //Situacoes que achei no fim do manual que permitiria o FCP
                     {
                         item.Imposto.IcmsNormal.FcpAliquota.Value = prodSQL.Mercadoria.pFCP ?? 0;
                     }
-                    if (x.InList(60, 500)) //Situacoes que achei no manual que precisam de FCP na ST retida no passado
+                    if (cstICMS.InList(60, 500)) //Situacoes que achei no manual que precisam de FCP na ST retida no passado
                     {
                         // Retained ST values are set only when the product has a nonzero retained
                         // ICMS-ST.

@@ -1089,18 +1089,18 @@ namespace FennoTra.Class.DAL
                 { //Obs (Observações secundarias)
                     // Obs is rebuilt on every save from the operation id and the "<nPgo>" flag
                     // only, and is cut to 50 characters. Anything else in it is replaced.
-                    string str6 = "";
+                    string obs = "";
                     //ops fiscal
                     if (oNfe.autoPreenchimento.OperacaoFiscal != null)
-                        str6 += "<OF>" + oNfe.autoPreenchimento.OperacaoFiscal.id_OperacaoFiscal + @"<\OF>";
+                        obs += "<OF>" + oNfe.autoPreenchimento.OperacaoFiscal.id_OperacaoFiscal + @"<\OF>";
                     //nPgo para xml
                     if (oNfe.Itens.Where(it => "5929_6929".Contains(it.CFOP)).Count() > 0 ||
                         oVenda.VendaPag.Where(sp => sp.TipoFormaPagamento == (int)formaPgto.VoucherDiverso).Count() > 0)
                     {
-                        str6 += "<nPgo>";
+                        obs += "<nPgo>";
                     }
-                    if (!string.IsNullOrWhiteSpace(str6))
-                        oVenda.Obs = str6;
+                    if (!string.IsNullOrWhiteSpace(obs))
+                        oVenda.Obs = obs;
                     else
                         oVenda.Obs = null;
                     if (oVenda.Obs != null)
