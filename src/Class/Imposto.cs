@@ -188,18 +188,18 @@ namespace FennoTra.Class
 
             if (item.nfe.DestinoOperacao.Value == nfeDestino.Interestadual)
             {
-                decimal vFCPUFDest = 0, vICMSUFDest = 0, vICMSUFRemet = 0, vICMSPartDest = 0;
+                decimal vFCPUFDest = 0, vICMSUFDest = 0, vICMSPartDest = 0, vICMSPartRemet = 0;
 
                 // Example: a base of 1000 with destination rate 18 and interstate rate 12 gives
                 // 60. At a share of 100, the part is 60 and the remainder is 0.
                 vFCPUFDest = vBcFcpUfDest.Value * (pFcpUfDest.Value / 100);
                 vICMSUFDest = vBcUfDest.Value * ((pIcmsUfDest.Value - pIcmsInter.Value) / 100);
-                vICMSPartDest = vICMSUFDest * ((100 - pIcmsInterPart.Value) / 100);
-                vICMSUFRemet = vICMSUFDest * (pIcmsInterPart.Value / 100);
+                vICMSPartRemet = vICMSUFDest * ((100 - pIcmsInterPart.Value) / 100);
+                vICMSPartDest = vICMSUFDest * (pIcmsInterPart.Value / 100);
 
                 vFcpUfDest.Value = Decimal.Round(vFCPUFDest, 2);
-                vIcmsUfRemet.Value = Decimal.Round(vICMSPartDest, 2);
-                vIcmsUfDest.Value = Decimal.Round(vICMSUFRemet, 2);
+                vIcmsUfRemet.Value = Decimal.Round(vICMSPartRemet, 2);
+                vIcmsUfDest.Value = Decimal.Round(vICMSPartDest, 2);
             }
         }
 
