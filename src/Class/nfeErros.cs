@@ -86,7 +86,7 @@ namespace FennoTra.Class {
 
             // The municipality code must have 7 characters. Its first two digits must equal the
             // state code, so an unparsable prefix leaves 0 and fails the comparison.
-            if (nfe.Destinatario.Endereco.cMunicipio.Value.ToString().Length < 7) ListagemErros.Add(new nfeErro(eTipoErro.EnderecoDestino, "Código do Município inválido"));
+            if (nfe.Destinatario.Endereco.cMunicipio.Value.Length < 7) ListagemErros.Add(new nfeErro(eTipoErro.EnderecoDestino, "Código do Município inválido"));
             int codigoUFDoMunicipio = -1;
             int.TryParse(nfe.Destinatario.Endereco.cMunicipio.Value.PadRight(2).Substring(0, 2), out codigoUFDoMunicipio);
             if (codigoUFDoMunicipio != FennoTra.Class.DAL.tabelas.CódigoUF(nfe.Destinatario.Endereco.UF.Value)) ListagemErros.Add(new nfeErro(eTipoErro.EnderecoDestino, "Código do Município do IBGE não pertence à UF"));

@@ -70,7 +70,7 @@ namespace FennoTra.Class
 
         public string CEST { get => cEST.Value.Replace(".", ""); set { cEST.Value = value; RaisePropertyChanged("CEST"); } }
 
-        public string CFOP { get => cFOP.Value.Replace(".","").ToString() ; set { cFOP.Value = value; RaisePropertyChanged("CFOP"); } }
+        public string CFOP { get => cFOP.Value.Replace(".","") ; set { cFOP.Value = value; RaisePropertyChanged("CFOP"); } }
 
         public string UnidadeComercial // O
         {
@@ -83,27 +83,27 @@ namespace FennoTra.Class
 
         public decimal QtdComercial // O
         {
-            get => (decimal)qtdComercial.Value;
+            get => qtdComercial.Value;
             set { qtdComercial.Value = value; RaisePropertyChanged("QtdComercial"); }
         }
 
-        public decimal ValorComercial { get => (decimal)valorComercial.Value; set { valorComercial.Value = value; RaisePropertyChanged("ValorComercial");  } }
+        public decimal ValorComercial { get => valorComercial.Value; set { valorComercial.Value = value; RaisePropertyChanged("ValorComercial");  } }
 
-        public decimal SeguroRateio { get => (decimal)seguroRateio.Value; set { seguroRateio.Value = (decimal)value; RaisePropertyChanged("SeguroRateio");
+        public decimal SeguroRateio { get => seguroRateio.Value; set { seguroRateio.Value = value; RaisePropertyChanged("SeguroRateio");
             } }
 
-        public decimal Desconto { get => (decimal)desconto.Value; set { desconto.Value = value; RaisePropertyChanged("Desconto"); }  }
+        public decimal Desconto { get => desconto.Value; set { desconto.Value = value; RaisePropertyChanged("Desconto"); }  }
 
-        public decimal DescontoRateio { get => (decimal)descontoRateio.Value; set { descontoRateio.Value = (decimal)value; RaisePropertyChanged("DescontoRateio");
+        public decimal DescontoRateio { get => descontoRateio.Value; set { descontoRateio.Value = value; RaisePropertyChanged("DescontoRateio");
             }}
 
-        public decimal FreteRateio { get => (decimal)freteRateio.Value; set { freteRateio.Value = (decimal)value; RaisePropertyChanged("FreteRateio");
+        public decimal FreteRateio { get => freteRateio.Value; set { freteRateio.Value = value; RaisePropertyChanged("FreteRateio");
             } }
 
-        public decimal OutrasDespesasRateio { get => (decimal)outrasDespesasRateio.Value; set { outrasDespesasRateio.Value = (decimal)value; RaisePropertyChanged("OutrasDespesasRateio");
+        public decimal OutrasDespesasRateio { get => outrasDespesasRateio.Value; set { outrasDespesasRateio.Value = value; RaisePropertyChanged("OutrasDespesasRateio");
             } }
 
-        public decimal Total { get => (decimal)total.Value; set { total.Value = value; RaisePropertyChanged("Total"); } }  //  O
+        public decimal Total { get => total.Value; set { total.Value = value; RaisePropertyChanged("Total"); } }  //  O
 
         public string InformacoesAdicionais { get => informacoesAdicionais.Value; set { informacoesAdicionais.Value = value; RaisePropertyChanged("InformacoesAdicionais"); } }
 

@@ -64,9 +64,9 @@ namespace FennoTra.Class.DAL
         {
             Emitente.Bairro.Valor = end.Bairro.Value;
             Emitente.CEP.Valor = end.CEP.Value;
-            // The municipality code is written back through ToString, so it is stored as text
-            // under the same key that LerEnderecoEmitente trims when reading.
-            Emitente.Cod_IBGE.Valor = end.cMunicipio.Value.ToString();
+            // The municipality code is written back as it stands, under the same key that
+            // LerEnderecoEmitente trims when reading.
+            Emitente.Cod_IBGE.Valor = end.cMunicipio.Value;
             Emitente.Complemento.Valor = end.Complemento.Value;
             Emitente.Endereco.Valor = end.Logradouro.Value;
             Emitente.Numero.Valor = end.Numero.Value;

@@ -829,7 +829,7 @@ namespace FennoTra.Class.DAL
                     oCli.Email = oNfe.Destinatario.Email.Value;
                     oCli.Bairro = oNfe.Destinatario.Endereco.Bairro.Value;
                     oCli.Cep = oNfe.Destinatario.Endereco.CEP.Value.Trim().Replace("-", "");
-                    oCli.CodMunicIBGE = oNfe.Destinatario.Endereco.cMunicipio.Value.ToString();
+                    oCli.CodMunicIBGE = oNfe.Destinatario.Endereco.cMunicipio.Value;
                     oCli.Comp_Endereco = oNfe.Destinatario.Endereco.Complemento.Value;
                     oCli.Endereco = oNfe.Destinatario.Endereco.Logradouro.Value;
                     oCli.Num_Endereco = oNfe.Destinatario.Endereco.Numero.Value;
