@@ -524,7 +524,7 @@ namespace FennoTra.Class
             {
                 // The built payment is added to, or merged into, Cobranca.Pagamentos inside the
                 // factory. The return value is not used here.
-                nfePagamento fp = FabricaFormaPagamento(p); //Busca informações das formas de pagamento do financeiro
+                FabricaFormaPagamento(p); //Busca informações das formas de pagamento do financeiro
             }
             #endregion
 

@@ -215,7 +215,7 @@ namespace FennoTra.Class.DAL
             // here.
             foreach (JetLojaDAL.VendaItens item in venda.VendaItens)
             {
-                nfeItem oNfeItem = preencherItem(oNfe, item);
+                preencherItem(oNfe, item);
             }
             //Transporte
             if (venda.VendaTransp != null)
@@ -490,9 +490,7 @@ namespace FennoTra.Class.DAL
         {
             // Errors raised while saving are handled by daoUtil.TrataErroSQL, which returns the
             // bool value.
-            bool retorno = false;
-            retorno = JetLojaDAL.DAL.daoUtil.TrataErroSQL<bool>(() => _salvarNFeSQL(oNfe));
-            return retorno;
+            return JetLojaDAL.DAL.daoUtil.TrataErroSQL<bool>(() => _salvarNFeSQL(oNfe));
         }
         private static bool _salvarNFeSQL(ntNFe oNfe)
         {
