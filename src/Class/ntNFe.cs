@@ -406,7 +406,7 @@ namespace FennoTra.Class
                 // A form whose description contains "DINH" is preferred, then the first form with
                 // type 1. If neither exists, forma is null and the next line throws.
                 var forma = JetLojaDAL.DAL.daoFormasPgto.BuscaFormaPagamento().Where(f => f.DescForma.ToUpper().Contains("DINH")).FirstOrDefault();
-                if (forma == null) forma = JetLojaDAL.DAL.daoFormasPgto.BuscaFormaPagamento().Where(f => f.TipoFormaPagamento == 1).FirstOrDefault();
+                if (forma == null) forma = JetLojaDAL.DAL.daoFormasPgto.BuscaFormaPagamento().Where(f => f.TipoFormaPagamento == (int)nvGlobal.formaPgto.dinheiro).FirstOrDefault();
                 p.CodForma = forma.CodForma.ToString("00");
                 p.TipoPagamento = 90; //Notas com vl=0.00 tem que ter a tag de pagamento
                 p.Valor = 0.00M;

@@ -608,7 +608,7 @@ namespace FennoTra.Class.DAL
                             }
                             else
                             {
-                                p.TipoPagamento = 1;
+                                p.TipoPagamento = (int)nvGlobal.formaPgto.dinheiro;
                                 p.Bandeira = "";
                                 p.BuscaAdmCDC(null);
                             }

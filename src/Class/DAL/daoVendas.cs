@@ -39,7 +39,7 @@ namespace FennoTra.Class.DAL
             // TipoIE 0, an IE with at least 9 characters left after removing spaces, dots, dashes
             // and the letters of "ISENTOA" counts as an ICMS contributor, and anything shorter
             // counts as exempt. A CNPJ with TipoIE 9 keeps 9.
-            if ((cliente.TipoIE == 9 || cliente.TipoIE == 0) && cliente.Cpf_Cnpj != null && cliente.Rg_Inscricao != null)
+            if ((cliente.TipoIE == (int)destTipoContribuinte.NaoContribuinte || cliente.TipoIE == 0) && cliente.Cpf_Cnpj != null && cliente.Rg_Inscricao != null)
             {
                 if (Util.ChrTran(cliente.Cpf_Cnpj, ".,-/\\ ", "").Length <= 11)
                 {
@@ -138,7 +138,7 @@ namespace FennoTra.Class.DAL
             oNfe.Transporte.ValorFrete.Value = venda.Frete;
             // A missing freight mode defaults to 9. This is set again after the transport block,
             // so the final value is the same either way.
-            oNfe.Transporte.ModalidadeFrete.Value = (nfeFrete)(venda.ind_frt ?? 9);
+            oNfe.Transporte.ModalidadeFrete.Value = (nfeFrete?)venda.ind_frt ?? nfeFrete.Sem_Transporte;
             oNfe.Transporte.Seguro.Value = venda.Seguro;
             oNfe.Tipo.Value = (nfeTipoDoc)venda.Emitente;
             oNfe.Pagamento.Value = (nfePgto)(venda.ind_pgto ?? 0);
@@ -238,7 +238,7 @@ namespace FennoTra.Class.DAL
                 oNfe.Transporte.PesoLiquido.Value = venda.VendaTransp.pesoL ?? 0;
                 oNfe.Transporte.PesoBruto.Value = venda.VendaTransp.pesoB ?? 0;
             }
-            oNfe.Transporte.ModalidadeFrete.Value = (nfeFrete)(venda.ind_frt??9);
+            oNfe.Transporte.ModalidadeFrete.Value = (nfeFrete?)venda.ind_frt ?? nfeFrete.Sem_Transporte;
             oNfe.Transporte.Despesas.Value = venda.Despesas;
             oNfe.Transporte.Seguro.Value = venda.Seguro;
             oNfe.Transporte.ValorFrete.Value = venda.Frete;
@@ -358,7 +358,7 @@ namespace FennoTra.Class.DAL
                 oNfeItem.Imposto.IcmsNormal.FcpAliquota.Value = (itemSQL.pFcp ?? 0);
                 oNfeItem.Imposto.IcmsNormal.FcpBc.Value = (itemSQL.vBcFcp ?? 0);
                 //ICMS ST
-                oNfeItem.Imposto.Icms_ST.ModalidadeBC.Value = (nfeModBcSt)(itemSQL.ICMS_ST_ModBC ?? 4);
+                oNfeItem.Imposto.Icms_ST.ModalidadeBC.Value = (nfeModBcSt?)itemSQL.ICMS_ST_ModBC ?? nfeModBcSt.MVA;
                 oNfeItem.Imposto.Icms_ST.MvaAjustada.Value = itemSQL.ICMS_ST_Mva ?? 0;
                 oNfeItem.Imposto.Icms_ST.AliqIcms_ST.Value = itemSQL.ICMS_ALIQ_ST ?? 0;
                 oNfeItem.Imposto.Icms_ST.BcIcms_ST.Value = itemSQL.ICMS_VL_BC_ST ?? 0;
@@ -686,11 +686,11 @@ namespace FennoTra.Class.DAL
                     it.vBcFcpUfDest = oNfe.Itens[i].Imposto.Difal.vBcFcpUfDest.Value;
                     it.decimal_qtd = oNfe.Itens[i].decimaisQuantidade.Value;
                     it.quantidade = oNfe.Itens[i].QtdComercial;
-                    // On save the sign of the quantity follows the document type: when the type
-                    // casts to 0 a positive quantity is stored negative, and on an outgoing note a
-                    // negative one is stored positive. For example, 3 units on a type-0 note are
+                    // On save the sign of the quantity follows the document type: on an incoming
+                    // note a positive quantity is stored negative, and on an outgoing note a
+                    // negative one is stored positive. For example, 3 units on an incoming note are
                     // stored as -3, and -2 on an outgoing note as 2.
-                    if ((int)oNfe.Tipo.Value == 0 && oNfe.Itens[i].QtdComercial > 0) it.quantidade *= -1;
+                    if (oNfe.Tipo.Value == nfeTipoDoc.Entrada && oNfe.Itens[i].QtdComercial > 0) it.quantidade *= -1;
                     else if (oNfe.Tipo.Value == nfeTipoDoc.Saída && oNfe.Itens[i].QtdComercial < 0) it.quantidade *= -1;
                     // An empty unit is saved as "UN".
                     if (!string.IsNullOrWhiteSpace(oNfe.Itens[i].UnidadeComercial))
