@@ -225,8 +225,7 @@ namespace FennoTra
                     // returns false without storing a key.
                     if (ntClass.Extensions.IntExtensions.InList(oRetorno.cStat, new int[] { 103, 104, 105 }))
                     {
-                        var txt = "Mensagem da SEFAZ: " + oRetorno.xMotivo + "\n\n";
-                        ntClass.Forms.Message_Box.Aviso(txt + "A Sefaz recebeu o XML, mas ainda não processou. \n Verifique mais tarde o status desta nota para saber se foi Autorizada ou Rejeitada", "Alerta");
+                        ntClass.Forms.Message_Box.Aviso("Mensagem da SEFAZ: " + oRetorno.xMotivo + "\n\nA Sefaz recebeu o XML, mas ainda não processou. \n Verifique mais tarde o status desta nota para saber se foi Autorizada ou Rejeitada", "Alerta");
                     }
                     else
                     {
@@ -398,7 +397,7 @@ namespace FennoTra
                                 path += "\\";
                             path += nfe.ChaveAcesso.Value + "-procNFeConsulta.xml";
                             // FileMode.Create overwrites any earlier query file for the same key.
-                            using (StreamWriter text2 = new StreamWriter((Stream)File.Open(path, FileMode.Create)))
+                            using (StreamWriter text2 = new StreamWriter(File.Open(path, FileMode.Create)))
                                 text2.Write(consulta.Mensagem);
                         }
 
