@@ -377,9 +377,9 @@ namespace FennoTra
                                 string text = NtClass.Code.Util.StrExtract(cancelamento, "<dhEvento>", "</dhEvento>", 1, false, false);
                                 if (!string.IsNullOrWhiteSpace(text))
                                 {
-                                    DateTime temp;
-                                    if (DateTime.TryParseExact(text, "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out temp))
-                                        nfe.Cancelamento.DataHoraEmissaoCancelamento.Value = temp;
+                                    DateTime dhEvento;
+                                    if (DateTime.TryParseExact(text, "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out dhEvento))
+                                        nfe.Cancelamento.DataHoraEmissaoCancelamento.Value = dhEvento;
                                 }
                             }
                             // Late cancellations are stored under their plain code: 135 is
@@ -397,8 +397,8 @@ namespace FennoTra
                                 path += "\\";
                             path += nfe.ChaveAcesso.Value + "-procNFeConsulta.xml";
                             // FileMode.Create overwrites any earlier query file for the same key.
-                            using (StreamWriter text2 = new StreamWriter(File.Open(path, FileMode.Create)))
-                                text2.Write(consulta.Mensagem);
+                            using (StreamWriter writer = new StreamWriter(File.Open(path, FileMode.Create)))
+                                writer.Write(consulta.Mensagem);
                         }
 
                     }
