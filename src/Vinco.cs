@@ -669,8 +669,8 @@ namespace FennoTra
                 oNFe.SetIdKeySistema("VINCO_SYSTEM_KEY_NFE");
                 // Voiding always uses purpose 1 and note type 1, whatever the invoice's own values
                 // are.
-                oNFe.SetEnvironment((int)eAmbiente, 1, 1, 1);
-                oNFe.SetTipoNota(1);
+                oNFe.SetEnvironment((int)eAmbiente, 1, (int)nfeFinalidade.Normal, 1);
+                oNFe.SetTipoNota((int)nfeTipoDoc.Saída);
                 string sAno, sDia;
                 IRetornoInutilizar oRetorno;
                 IErroXSD[] oRetornoError;
