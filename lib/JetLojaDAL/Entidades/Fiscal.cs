@@ -46,7 +46,7 @@ namespace JetLojaDAL
         public virtual GruposFiscais GruposFiscais { get; set; }
     }
 
-    /// <summary>Nome do grupo fiscal (a classe não pode se chamar GrupoFiscal, ver C4).</summary>
+    /// <summary>Nome do grupo fiscal (a classe não pode se chamar GrupoFiscal, o nome da sua propriedade).</summary>
     public partial class GruposFiscais
     {
         public int id_GrupoFiscal { get; set; }
