@@ -17,11 +17,10 @@ namespace JetLojaDAL.DAL
             string codigo = codbar.Trim();
             using (Entities db = new Entities())
             {
-                IQueryable<M_Item> itens = db.M_Item.AsNoTracking()
+                return db.M_Item.AsNoTracking()
                     .Include(i => i.Mercadoria).ThenInclude(m => m.Unidade)
-                    .Include(i => i.Mercadoria).ThenInclude(m => m.Aliquota);
-                M_Item item = itens.Where(i => i.codbar == codigo).FirstOrDefault();
-                return item;
+                    .Include(i => i.Mercadoria).ThenInclude(m => m.Aliquota)
+                    .Where(i => i.codbar == codigo).FirstOrDefault();
             }
         }
 
