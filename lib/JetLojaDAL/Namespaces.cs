@@ -2,12 +2,10 @@
 // cada um precisa de um tipo para existir.
 namespace JetLojaDAL.FiscalParametro
 {
-    /// <summary>Reservado para parâmetros fiscais.</summary>
-    public static class ParametroFiscal { }
+    public static class Marcador { }
 }
 
 namespace JetLojaDAL.Bancos
 {
-    /// <summary>Reservado para os cadastros de bancos.</summary>
-    public static class CadastroBancos { }
+    public static class Marcador { }
 }
