@@ -92,7 +92,7 @@ namespace FennoTra.Tests
         }
 
         [Fact]
-        public void E3_vendedor_por_F11_e_codigo_desconhecido_avisado()
+        public void Vendedor_por_F11_e_codigo_desconhecido_avisado()
         {
             using (var e = Editor())
             {
@@ -115,7 +115,7 @@ namespace FennoTra.Tests
         }
 
         [Fact]
-        public void E12_destinatario_pelo_cnpj_pelo_F11_e_documento_errado()
+        public void Destinatario_pelo_cnpj_pelo_F11_e_documento_errado()
         {
             using (var e = Editor())
             {
@@ -145,7 +145,7 @@ namespace FennoTra.Tests
         }
 
         [Fact]
-        public void E12_endereco_por_cep_codigo_do_municipio_e_telefone()
+        public void Endereco_por_cep_codigo_do_municipio_e_telefone()
         {
             using (var f = new Form())
             {
@@ -181,7 +181,7 @@ namespace FennoTra.Tests
         }
 
         [Fact]
-        public void E13_local_de_entrega_pelo_cnpj_e_em_branco_limpa_so_a_entrega()
+        public void Local_de_entrega_pelo_cnpj_e_em_branco_limpa_so_a_entrega()
         {
             using (var e = Editor())
             {
@@ -206,7 +206,7 @@ namespace FennoTra.Tests
         }
 
         [Fact]
-        public void E14_transportadora_so_entre_transportadoras_e_frete_seguro_despesas_nos_totais()
+        public void Transportadora_so_entre_transportadoras_e_frete_seguro_despesas_nos_totais()
         {
             var nfe = NotaComItem(4);
             var item2 = new nfeItem(nfe);
@@ -245,7 +245,7 @@ namespace FennoTra.Tests
         }
 
         [Fact]
-        public void E15_pagamento_com_o_que_falta_editado_e_removido()
+        public void Pagamento_com_o_que_falta_editado_e_removido()
         {
             using (var e = Editor(NotaComItem(2)))
             {
@@ -284,7 +284,7 @@ namespace FennoTra.Tests
         }
 
         [Fact]
-        public void E16_fatura_e_duplicatas_acrescentadas_parceladas_editadas_e_removidas()
+        public void Fatura_e_duplicatas_acrescentadas_parceladas_editadas_e_removidas()
         {
             using (var e = Editor())
             {
@@ -331,7 +331,7 @@ namespace FennoTra.Tests
         }
 
         [Fact]
-        public void E17_notas_referenciadas_chave_ecf_copia_e_remocao()
+        public void Notas_referenciadas_chave_ecf_copia_e_remocao()
         {
             using (var e = Editor())
             {

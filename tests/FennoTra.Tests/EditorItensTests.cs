@@ -114,7 +114,7 @@ namespace FennoTra.Tests
         }
 
         [Fact]
-        public void E5_operacao_fiscal_aplica_CFOP_e_impostos_dos_grupos_aos_itens()
+        public void Operacao_fiscal_aplica_CFOP_e_impostos_dos_grupos_aos_itens()
         {
             var nfe = Nota("RJ");
             var caderno = Item(nfe, "7896543200020", 2);
@@ -134,7 +134,7 @@ namespace FennoTra.Tests
         }
 
         [Fact]
-        public void E6_item_por_codigo_por_F11_e_mercadoria_nova_cadastrada_ao_salvar()
+        public void Item_por_codigo_por_F11_e_mercadoria_nova_cadastrada_ao_salvar()
         {
             var nfe = Nota("SP");
             using (var f = Produto(nfe, "7896543200020"))
@@ -170,7 +170,7 @@ namespace FennoTra.Tests
         }
 
         [Fact]
-        public void E7_duplo_clique_edita_o_item_e_os_totais_seguem()
+        public void Duplo_clique_edita_o_item_e_os_totais_seguem()
         {
             var nfe = Nota("SP");
             Item(nfe, "7896543200020", 3);
@@ -197,7 +197,7 @@ namespace FennoTra.Tests
         }
 
         [Fact]
-        public void E8_menos_remove_o_item_selecionado_e_os_totais_seguem()
+        public void Menos_remove_o_item_selecionado_e_os_totais_seguem()
         {
             var nfe = Nota("SP");
             Item(nfe, "7896543200020", 3);
@@ -213,7 +213,7 @@ namespace FennoTra.Tests
         }
 
         [Fact]
-        public void E9_importa_preNFe_SAT_e_ECF_e_a_preNFe_fica_usada()
+        public void Importa_preNFe_SAT_e_ECF_e_a_preNFe_fica_usada()
         {
             int idPre;
             using (var db = new Entities())
@@ -257,7 +257,7 @@ namespace FennoTra.Tests
         }
 
         [Fact]
-        public void E18_salvar_grava_o_rascunho_com_o_proximo_numero_da_serie()
+        public void Salvar_grava_o_rascunho_com_o_proximo_numero_da_serie()
         {
             var nfe = Nota("SP");
             Item(nfe, "7896543200020", 3);
@@ -273,7 +273,7 @@ namespace FennoTra.Tests
         }
 
         [Fact]
-        public void E19_detalhes_lista_os_erros_e_o_duplo_clique_leva_ao_campo_ou_ao_pagamento()
+        public void Detalhes_lista_os_erros_e_o_duplo_clique_leva_ao_campo_ou_ao_pagamento()
         {
             var nfe = NotaValida();
             nfe.NaturezaOperacao.Value = "";

@@ -131,7 +131,7 @@ namespace FennoTra.Tests
         }
 
         [Fact]
-        public void E20_Emitir_grava_chave_protocolo_xml_do_dia_e_baixa_o_orcamento()
+        public void Emitir_grava_chave_protocolo_xml_do_dia_e_baixa_o_orcamento()
         {
             int numero = Numero();
             var nfe = Nota(Serie, numero);
@@ -190,7 +190,7 @@ namespace FennoTra.Tests
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
-        public void E21_Homologar_copia_HO_com_a_proxima_numeracao_ou_a_propria_nota(bool modoHomologacao)
+        public void Homologar_copia_HO_com_a_proxima_numeracao_ou_a_propria_nota(bool modoHomologacao)
         {
             int numeroHO = Numero();
             parametros.Ajustar("NFE.VINCO_HOMOLOGACAO", modoHomologacao.ToString());
@@ -215,7 +215,7 @@ namespace FennoTra.Tests
         }
 
         [Fact]
-        public void E22_Abrir_nota_reenviada_204_verifica_volta_a_emitida_e_Emitir_fica_desligado()
+        public void Abrir_nota_reenviada_204_verifica_volta_a_emitida_e_Emitir_fica_desligado()
         {
             var nfe = Emitida(Numero());
             string pdf;
@@ -236,7 +236,7 @@ namespace FennoTra.Tests
         }
 
         [Fact]
-        public void E23_Cancelar_deixa_a_nota_cancelada_na_lista()
+        public void Cancelar_deixa_a_nota_cancelada_na_lista()
         {
             int numero = Numero();
             var nfe = Emitida(numero);
@@ -257,7 +257,7 @@ namespace FennoTra.Tests
         }
 
         [Fact]
-        public void E24_Cartas_de_correcao_numeradas_no_grid_e_em_arquivo()
+        public void Cartas_de_correcao_numeradas_no_grid_e_em_arquivo()
         {
             var nfe = Emitida(Numero());
             string pdf;
@@ -272,7 +272,7 @@ namespace FennoTra.Tests
         }
 
         [Fact]
-        public void M5_Inutilizar_pela_tela_e_de_novo_ja_estava_inutilizada()
+        public void Inutilizar_pela_tela_e_de_novo_ja_estava_inutilizada()
         {
             parametros.Ajustar("NFE.SERIE", Serie.ToString());
             int numero = Numero();
@@ -317,7 +317,7 @@ namespace FennoTra.Tests
         }
 
         [Fact]
-        public void E25_Arquivos_junta_os_arquivos_da_chave_na_pasta_da_nota()
+        public void Arquivos_junta_os_arquivos_da_chave_na_pasta_da_nota()
         {
             int numero = Numero();
             var nfe = Emitida(numero);
@@ -335,7 +335,7 @@ namespace FennoTra.Tests
         }
 
         [Fact]
-        public void E26_Clique_na_chave_copia_para_a_area_de_transferencia()
+        public void Clique_na_chave_copia_para_a_area_de_transferencia()
         {
             var nfe = Emitida(Numero());
             using (var f = Editor(nfe.ID.Value))

@@ -61,7 +61,7 @@ namespace FennoTra.Tests
         }
 
         [Fact]
-        public void E10_Orcamento_importado_para_a_nota_pelo_ntNFe()
+        public void Orcamento_importado_para_a_nota_pelo_ntNFe()
         {
             var parametros = new ParametrosGuardados();
             parametros.Guardar("ORCAMENTO.");

@@ -75,7 +75,7 @@ namespace FennoTra.Tests
         [Theory]
         [InlineData(1, new[] { 4, 3 })]
         [InlineData(3, new[] { 5, 4, 3, 2, 1 })]
-        public void M1_lista_pelo_periodo_com_valor_de_duas_casas(int filtro, int[] numeros)
+        public void Lista_pelo_periodo_com_valor_de_duas_casas(int filtro, int[] numeros)
         {
             Nota("55", 1, 102, 150, 150);
             Nota("55", 2, 100, 100, 100);
@@ -92,7 +92,7 @@ namespace FennoTra.Tests
         }
 
         [Fact]
-        public void M1_homologacao_lista_modelo_HO_em_fundo_amarelo()
+        public void Homologacao_lista_modelo_HO_em_fundo_amarelo()
         {
             parametros.Ajustar("NFE.VINCO_HOMOLOGACAO", "True");
             parametros.Ajustar("NFE.HOMOLOGACAO_SERIE", Serie);
@@ -106,7 +106,7 @@ namespace FennoTra.Tests
         }
 
         [Fact]
-        public void M2_nova_nota_salva_ganha_id_e_entra_na_lista()
+        public void Nova_nota_salva_ganha_id_e_entra_na_lista()
         {
             using (var f = Principal())
             {
@@ -121,7 +121,7 @@ namespace FennoTra.Tests
         }
 
         [Fact]
-        public void M3_editar_corrige_a_linha_ao_fechar()
+        public void Editar_corrige_a_linha_ao_fechar()
         {
             int id = Nota("55", 1, 0, 1);
             using (var f = Principal())
@@ -138,7 +138,7 @@ namespace FennoTra.Tests
         }
 
         [Fact]
-        public void M4_copia_de_nota_cancelada_e_nova_e_nao_emitida()
+        public void Copia_de_nota_cancelada_e_nova_e_nao_emitida()
         {
             int id = Nota("55", 1, 135, 2, 2);
             using (var db = new Entities())
@@ -173,7 +173,7 @@ namespace FennoTra.Tests
         [Theory]
         [InlineData(0, true, null)]
         [InlineData(100, false, "Não é permitido apagar uma NFe aceita pela SEFAZ")]
-        public void M6_apaga_so_rascunho(int codSit, bool apaga, string mensagem)
+        public void Apaga_so_rascunho(int codSit, bool apaga, string mensagem)
         {
             int id = Nota("55", 1, codSit, 1, codSit == 0 ? (int?)null : 1);
             using (var f = Principal())
@@ -187,7 +187,7 @@ namespace FennoTra.Tests
         }
 
         [Fact]
-        public void M10_sair_guarda_filtro_e_colunas_e_grava_o_backup()
+        public void Sair_guarda_filtro_e_colunas_e_grava_o_backup()
         {
             DateTime inicio = DateTime.Now.AddSeconds(-1);
             var f = Principal();
@@ -205,7 +205,7 @@ namespace FennoTra.Tests
         }
 
         [Fact]
-        public void M7_parametro_volta_do_banco_com_padrao_quando_ausente()
+        public void Parametro_volta_do_banco_com_padrao_quando_ausente()
         {
             parametros.Guardar("NFE.");
             parametros.Guardar("ORCAMENTO.");
@@ -239,7 +239,7 @@ namespace FennoTra.Tests
         [InlineData("0", "1")]
         [InlineData("trinta", "31")]
         [InlineData("45", "45")]
-        public void M7_dias_do_arquivo_morto_ficam_entre_1_e_9999(string digitado, string fica)
+        public void Dias_do_arquivo_morto_ficam_entre_1_e_9999(string digitado, string fica)
         {
             using (var p = new Parametros())
             {
@@ -255,7 +255,7 @@ namespace FennoTra.Tests
         [Theory]
         [InlineData("N&T", true)]
         [InlineData("caixa", false)]
-        public void M7_heranca_so_para_o_operador_NT(string operador, bool habilitado)
+        public void Heranca_so_para_o_operador_NT(string operador, bool habilitado)
         {
             NtClass.Login.Operador = operador;
             using (var p = new Parametros())
@@ -267,7 +267,7 @@ namespace FennoTra.Tests
         }
 
         [Fact]
-        public void M8_cadastro_de_intermediador()
+        public void Cadastro_de_intermediador()
         {
             string nome = "PRINCIPALTESTS " + DateTime.Now.Ticks;
             using (var c = new Cad_Intermediador())
@@ -314,7 +314,7 @@ namespace FennoTra.Tests
         [Theory]
         [InlineData(nfeAtendimento.Presencial, false)]
         [InlineData(nfeAtendimento.Internet, true)]
-        public void E4_intermediador_escolhido_no_editor_so_fora_do_presencial(nfeAtendimento atendimento, bool escolhe)
+        public void Intermediador_escolhido_no_editor_so_fora_do_presencial(nfeAtendimento atendimento, bool escolhe)
         {
             var inter = JetLojaDAL.DAL.daoIntermediador.Salvar(null, "PRINCIPALTESTS E4", "11222333000181", "e4");
             Nota("55", 1, 0, 1);
@@ -345,7 +345,7 @@ namespace FennoTra.Tests
         [Theory]
         [InlineData(2, 1, "Número de Nota e Série já existe")]
         [InlineData(3, 3, null)]
-        public void E2_numero_repetido_volta_ao_anterior_e_livre_salva(int digitado, int fica, string mensagem)
+        public void Numero_repetido_volta_ao_anterior_e_livre_salva(int digitado, int fica, string mensagem)
         {
             int id = Nota("55", 1, 0, 1);
             Nota("55", 2, 0, 1);
@@ -366,7 +366,7 @@ namespace FennoTra.Tests
         }
 
         [Fact]
-        public void E11_emitente_digitado_e_salvo_vem_na_proxima_nota()
+        public void Emitente_digitado_e_salvo_vem_na_proxima_nota()
         {
             parametros.Guardar("ESTABELECIMENTO.");
             string fantasia = "FANTASIA " + DateTime.Now.Ticks;
