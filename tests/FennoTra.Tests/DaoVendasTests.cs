@@ -38,12 +38,12 @@ namespace FennoTra.Tests
         {
             var nfe = new ntNFe();
             nfe.Serie.Value = int.Parse(Serie);
-            nfe.NaturezaOperacao.Value = "VENDA B1 782";
+            nfe.NaturezaOperacao.Value = "VENDA 782";
             nfe.CodVendedor.Value = "01";
             var d = nfe.Destinatario;
             d.TipoContribuinte.Value = destTipoContribuinte.NaoContribuinte;
             d.CpfCnpj.Value = Cpf;
-            d.NomeRazao.Value = "B1 782 CLIENTE";
+            d.NomeRazao.Value = "782 CLIENTE";
             d.Endereco.Logradouro.Value = "AVENIDA RIO BRANCO";
             d.Endereco.Numero.Value = "782";
             d.Endereco.Bairro.Value = "CENTRO";
@@ -61,7 +61,7 @@ namespace FennoTra.Tests
             caderno.QtdComercial = 2;
             caderno.xPed.Value = "PED782";
             caderno.nItemPed.Value = "7";
-            caderno.InformacoesAdicionais = "B1 INF ITEM";
+            caderno.InformacoesAdicionais = "INF ITEM";
             nfe.Itens.Add(caderno);
             var caneta = new nfeItem(nfe);
             FennoTra.Class.DAL.daoItensNFe.preencherItem("7896543200013", caneta);
@@ -75,7 +75,7 @@ namespace FennoTra.Tests
             var t = nfe.Transporte;
             t.ModalidadeFrete.Value = nfeFrete.Remetente_CIF;
             t.Cnpj.Value = "78230566000198";
-            t.Nome.Value = "B1 782 TRANSPORTES";
+            t.Nome.Value = "782 TRANSPORTES";
             t.InscricaoEstadual.Value = "110042490114";
             t.UF.Value = "SP";
             t.VeiculoPlaca.Value = "ABC1D23";
@@ -89,10 +89,10 @@ namespace FennoTra.Tests
             nfe.Cobranca.FaturaValorOriginal.Value = 71.80m;
             nfe.Cobranca.Duplicatas.Add(new nfeDuplicata { DataVencimento = new DateTime(2030, 2, 10), ValorDuplicata = 35.90m });
             nfe.Cobranca.Duplicatas.Add(new nfeDuplicata { DataVencimento = new DateTime(2030, 1, 10), ValorDuplicata = 35.90m });
-            nfe.Cobranca.Pagamentos.Add(new nfePagamento { CodForma = "01", TipoPagamento = 1, Valor = 76.80m, Obs = "B1" });
+            nfe.Cobranca.Pagamentos.Add(new nfePagamento { CodForma = "01", TipoPagamento = 1, Valor = 76.80m, Obs = "A VISTA" });
 
-            nfe.Informacoes.InformacaoContribuinte.Value = "B1 782 CONTRIBUINTE";
-            nfe.Informacoes.InformacaoFisco.Value = "B1 782 FISCO";
+            nfe.Informacoes.InformacaoContribuinte.Value = "782 CONTRIBUINTE";
+            nfe.Informacoes.InformacaoFisco.Value = "782 FISCO";
             nfe.NotaRef.Add(new nfeNotaRef());
             nfe.NotaRef[0].ChaveNFe.Value = ChaveRef;
             return nfe;
@@ -117,30 +117,30 @@ namespace FennoTra.Tests
             Assert.Equal(1, nfe.Numero.Value);
             var v = dao.BuscarNFe("55", 1, Serie);
             Assert.Equal(nfe.ID.Value, v.id_Venda);
-            Assert.Equal("B1 782 CONTRIBUINTE;<infAuto:" + auto + ":infAuto>", v.infCpl);
+            Assert.Equal("782 CONTRIBUINTE;<infAuto:" + auto + ":infAuto>", v.infCpl);
             Assert.Equal("<OF>" + nfe.autoPreenchimento.OperacaoFiscal.id_OperacaoFiscal + @"<\OF>", v.Obs);
             Assert.Equal(new[] { "<xP>PED782</xP><nI>7</nI><AT>", "<AT>" }, v.VendaItens.Select(i => i.Obs));
             Assert.Equal(new[] { "01 76.80", "81 35.90", "81 35.90", "01 -5.00" }, v.VendaPag.Select(x => x.CodForma + " " + x.Valor.ToString("0.00", CultureInfo.InvariantCulture)));
 
             var c = fdao.preencherNFe(v);
-            Assert.Equal(new object[] { nfe.ID.Value, 782, 1, "VENDA B1 782", "01", "JOSE CARLOS VENDEDOR", nfeDestino.Interestadual, 71.80m, 1m },
+            Assert.Equal(new object[] { nfe.ID.Value, 782, 1, "VENDA 782", "01", "JOSE CARLOS VENDEDOR", nfeDestino.Interestadual, 71.80m, 1m },
                 new object[] { c.ID.Value, c.Serie.Value, c.Numero.Value, c.NaturezaOperacao.Value, c.CodVendedor.Value, c.NomeVendedor.Value, c.DestinoOperacao.Value, c.Totais.TotalNota.Value, c.Cobranca.Desconto.Value });
-            Assert.Equal("B1 782 CONTRIBUINTE", c.Informacoes.InformacaoContribuinte.Value);
-            Assert.Equal("B1 782 FISCO", c.Informacoes.InformacaoFisco.Value);
+            Assert.Equal("782 CONTRIBUINTE", c.Informacoes.InformacaoContribuinte.Value);
+            Assert.Equal("782 FISCO", c.Informacoes.InformacaoFisco.Value);
             Assert.Equal(nfe.autoPreenchimento.OperacaoFiscal.id_OperacaoFiscal, c.autoPreenchimento.OperacaoFiscal.id_OperacaoFiscal);
             var cd = c.Destinatario;
             Assert.NotEqual(0, cd.idClienteSQL);
-            Assert.Equal(new object[] { Cpf, "B1 782 CLIENTE", destTipoContribuinte.NaoContribuinte, "AVENIDA RIO BRANCO", "782", "CENTRO", "20040002", "3304557", "RJ" },
+            Assert.Equal(new object[] { Cpf, "782 CLIENTE", destTipoContribuinte.NaoContribuinte, "AVENIDA RIO BRANCO", "782", "CENTRO", "20040002", "3304557", "RJ" },
                 new object[] { cd.CpfCnpj.Value, cd.NomeRazao.Value, cd.TipoContribuinte.Value, cd.Endereco.Logradouro.Value, cd.Endereco.Numero.Value, cd.Endereco.Bairro.Value, cd.Endereco.CEP.Value, cd.Endereco.cMunicipio.Value, cd.Endereco.UF.Value });
-            Assert.Equal(new[] { "7896543200020 2 24.90 48.97 6102 00 PED782 7 True B1 INF ITEM", "7896543200013 4 2.50 9.83 6102 101   True " },
+            Assert.Equal(new[] { "7896543200020 2 24.90 48.97 6102 00 PED782 7 True INF ITEM", "7896543200013 4 2.50 9.83 6102 101   True " },
                 c.Itens.Select(i => string.Format(CultureInfo.InvariantCulture, "{0} {1:0.##} {2:0.00} {3:0.00} {4} {5} {6} {7} {8} {9}", i.codigo.Value, i.QtdComercial, i.ValorComercial,
                     i.Total, i.CFOP, i.Imposto.Cst_Csons_ICMS.Value, i.xPed.Value, i.nItemPed.Value, i.CalculoAutomatico.Value, i.InformacoesAdicionais)));
             Assert.Equal(nfe.Itens.Select(i => i.DescontoRateio + i.FreteRateio + i.SeguroRateio + i.OutrasDespesasRateio), c.Itens.Select(i => i.DescontoRateio + i.FreteRateio + i.SeguroRateio + i.OutrasDespesasRateio));
             var t = c.Transporte;
-            Assert.Equal(new object[] { nfeFrete.Remetente_CIF, "78230566000198", "B1 782 TRANSPORTES", "110042490114", "SP", "ABC1D23", 2, 10m, 1m, 2m },
+            Assert.Equal(new object[] { nfeFrete.Remetente_CIF, "78230566000198", "782 TRANSPORTES", "110042490114", "SP", "ABC1D23", 2, 10m, 1m, 2m },
                 new object[] { t.ModalidadeFrete.Value, t.Cnpj.Value, t.Nome.Value, t.InscricaoEstadual.Value, t.UF.Value, t.VeiculoPlaca.Value, t.QtdVolumes.Value, t.ValorFrete.Value, t.Seguro.Value, t.Despesas.Value });
             var p = c.Cobranca.Pagamentos.Single();
-            Assert.Equal(new object[] { "01", 1, 76.80m, "B1", 5m }, new object[] { p.CodForma, p.TipoPagamento, p.Valor, p.Obs, c.Cobranca.Troco.Value });
+            Assert.Equal(new object[] { "01", 1, 76.80m, "A VISTA", 5m }, new object[] { p.CodForma, p.TipoPagamento, p.Valor, p.Obs, c.Cobranca.Troco.Value });
             Assert.Equal(new[] { "001 2030-01-10 35.90", "002 2030-02-10 35.90" },
                 c.Cobranca.Duplicatas.Select(x => x.NumeroDuplicata + " " + x.DataVencimento.ToString("yyyy-MM-dd") + " " + x.ValorDuplicata.ToString("0.00", CultureInfo.InvariantCulture)));
             Assert.Equal("F782", c.Cobranca.FaturaNumero.Value);
@@ -156,7 +156,7 @@ namespace FennoTra.Tests
             Assert.Equal(v.VendaPag.Select(x => x.CodForma + x.Valor), v2.VendaPag.Select(x => x.CodForma + x.Valor));
             Assert.Single(v2.VendaRef);
             var linha = dao.ListarNFes("55", Serie, 0).Single();
-            Assert.Equal(new object[] { 1, "Saída", "B1 782 CLIENTE", 71.80m, "RJ", "Digitação" }, new object[] { linha.Numero, linha.Tipo, linha.Destinatario, linha.ValorNota, linha.UF, linha.Situacao });
+            Assert.Equal(new object[] { 1, "Saída", "782 CLIENTE", 71.80m, "RJ", "Digitação" }, new object[] { linha.Numero, linha.Tipo, linha.Destinatario, linha.ValorNota, linha.UF, linha.Situacao });
         }
 
         [Fact]
@@ -167,11 +167,11 @@ namespace FennoTra.Tests
             Assert.True(fdao.salvarNFeSQL(nfe));
             int id = nfe.ID.Value;
 
-            int idCanc = fdao.cancelarNFe(id, "ERRO DE DIGITACAO B1");
+            int idCanc = fdao.cancelarNFe(id, "ERRO DE DIGITACAO");
             var lida = fdao.preencherNFe(dao.BuscarNFe(id));
-            Assert.Equal(new object[] { idCanc, "", "ERRO DE DIGITACAO B1", "Emitida" },
+            Assert.Equal(new object[] { idCanc, "", "ERRO DE DIGITACAO", "Emitida" },
                 new object[] { lida.Cancelamento.id_cancelamento, lida.Cancelamento.IdCancelamento.Value, lida.Cancelamento.Justificativa.Value, lida.StatusToString() });
-            Assert.Equal(idCanc, fdao.cancelarNFe(id, "ERRO DE DIGITACAO B1", "ID110111" + ChaveRef + "01", "135260000000782", "<procEventoNFe/>"));
+            Assert.Equal(idCanc, fdao.cancelarNFe(id, "ERRO DE DIGITACAO", "ID110111" + ChaveRef + "01", "135260000000782", "<procEventoNFe/>"));
             lida = fdao.preencherNFe(dao.BuscarNFe(id));
             Assert.Equal(new object[] { "ID110111" + ChaveRef + "01", "<procEventoNFe/>", "Cancelada" },
                 new object[] { lida.Cancelamento.IdCancelamento.Value, lida.Cancelamento.XmlEvento.Value, lida.StatusToString() });
@@ -180,11 +180,11 @@ namespace FennoTra.Tests
             Assert.Equal("Cancelada", dao.ListarNFes("55", Serie, 0).Single().Situacao);
 
             var quando = new DateTime(2030, 5, 6, 7, 8, 9);
-            int idCarta = fdao.CartaCorrecaoNFe(id, 1, "CORRIGE O ENDERECO B1", quando);
+            int idCarta = fdao.CartaCorrecaoNFe(id, 1, "CORRIGE O ENDERECO", quando);
             Assert.Empty(fdao.preencherNFe(dao.BuscarNFe(id)).CartaCorrecao);
-            Assert.Equal(idCarta, fdao.CartaCorrecaoNFe(id, 1, "CORRIGE O ENDERECO B1", DateTime.Now, "ID110110" + ChaveRef + "01", "135260000000783", "<procEventoNFe/>"));
+            Assert.Equal(idCarta, fdao.CartaCorrecaoNFe(id, 1, "CORRIGE O ENDERECO", DateTime.Now, "ID110110" + ChaveRef + "01", "135260000000783", "<procEventoNFe/>"));
             var carta = fdao.preencherNFe(dao.BuscarNFe(id)).CartaCorrecao.Single();
-            Assert.Equal(new object[] { idCarta, 1, "CORRIGE O ENDERECO B1", "ID110110" + ChaveRef + "01", "135260000000783", "<procEventoNFe/>", quando },
+            Assert.Equal(new object[] { idCarta, 1, "CORRIGE O ENDERECO", "ID110110" + ChaveRef + "01", "135260000000783", "<procEventoNFe/>", quando },
                 new object[] { carta.id_carta, carta.Seq_Carta, carta.Texto, carta.id_CCe, carta.Protocolo, carta.XmlCarta, carta.Data });
 
             fdao.CartaCorrecaoNFe(id, 1, "", quando);

@@ -36,12 +36,12 @@ namespace FennoTra.Tests
             Environment.SetEnvironmentVariable("BROWSER", "true");
             using (var db = new Entities())
             {
-                Cliente(db, CpfPF, "B2 CLIENTE PF", 9, "");
-                Cliente(db, CnpjPJ, "B2 CLIENTE PJ", 0, "123456789012");
-                Fornecedor(db, CnpjTransp, "B2 TRANSPORTADORA", true);
-                Fornecedor(db, CnpjOutro, "B2 FORNECEDOR", false);
+                Cliente(db, CpfPF, "CLIENTE PF", 9, "");
+                Cliente(db, CnpjPJ, "CLIENTE PJ", 0, "123456789012");
+                Fornecedor(db, CnpjTransp, "TRANSPORTADORA", true);
+                Fornecedor(db, CnpjOutro, "FORNECEDOR", false);
                 if (!db.Funcionario.Any(f => f.Id_Funcionario == 871))
-                    db.Funcionario.Add(new Funcionario { Id_Funcionario = 871, Nome_Funcionario = "B2 VENDEDOR" });
+                    db.Funcionario.Add(new Funcionario { Id_Funcionario = 871, Nome_Funcionario = "VENDEDOR" });
                 db.SaveChanges();
             }
         }
@@ -51,7 +51,7 @@ namespace FennoTra.Tests
             var c = db.Cliente.FirstOrDefault(x => x.Cpf_Cnpj == doc);
             if (c == null) db.Cliente.Add(c = new Cliente { Cpf_Cnpj = doc });
             c.Nome_Razao = nome; c.TipoIE = tipoIE; c.Rg_Inscricao = ie; c.inativa = false;
-            c.Fisica_Juridica = doc.Length > 11 ? 2 : 1; c.Email = "b2@exemplo.com.br";
+            c.Fisica_Juridica = doc.Length > 11 ? 2 : 1; c.Email = "cliente@exemplo.com.br";
             c.Cep = "20040002"; c.Endereco = "AVENIDA RIO BRANCO"; c.Num_Endereco = "156"; c.Bairro = "CENTRO";
             c.CodMunicIBGE = "3304557"; c.Cidade = "Rio de Janeiro"; c.Estado = "RJ";
         }
@@ -61,7 +61,7 @@ namespace FennoTra.Tests
             var f = db.Fornecedor.FirstOrDefault(x => x.Cpf_Cnpj == doc);
             if (f == null) db.Fornecedor.Add(f = new JetLojaDAL.Fornecedor { Cpf_Cnpj = doc });
             f.Nome_Fornecedor = nome; f.Transportadora = transportadora; f.Rg_Inscricao = "110042490114";
-            f.Endereco = "RUA B2, 10"; f.Cidade = "São Paulo"; f.Estado = "SP";
+            f.Endereco = "RUA DAS FLORES, 10"; f.Cidade = "São Paulo"; f.Estado = "SP";
         }
 
         /// <summary>The text Mono's text box paints, read from its document.</summary>
@@ -102,7 +102,7 @@ namespace FennoTra.Tests
                 Assert.Equal("871", txt.Text);
                 txt.DataBindings["Text"].WriteValue();
                 Chamar(e, "txtCodVendedor_Validated");
-                Assert.Equal("B2 VENDEDOR", e.nfeAtual.NomeVendedor.Value);
+                Assert.Equal("VENDEDOR", e.nfeAtual.NomeVendedor.Value);
 
                 string aviso = null;
                 AoAbrir(f => f.GetType().Name == "MessageBoxForm", f => { aviso = Campo<string>(f, "msgbox_text"); f.Close(); });
@@ -123,7 +123,7 @@ namespace FennoTra.Tests
                 txt.Text = CnpjPJ;
                 Chamar(e, "txtDestCpfCnpj_Validated");
                 var d = e.nfeAtual.Destinatario;
-                Assert.Equal(new[] { "B2 CLIENTE PJ", "123456789012", "b2@exemplo.com.br", "AVENIDA RIO BRANCO", "3304557", "RJ" },
+                Assert.Equal(new[] { "CLIENTE PJ", "123456789012", "cliente@exemplo.com.br", "AVENIDA RIO BRANCO", "3304557", "RJ" },
                     new[] { d.NomeRazao.Value, d.InscricaoEstadual.Value, d.Email.Value, d.Endereco.Logradouro.Value, d.Endereco.cMunicipio.Value, d.Endereco.UF.Value });
                 // Filled while its tab was hidden, the address shows its masked boxes once the tab opens.
                 Campo<TabControl>(e, "ntFrame1").SelectedTab = Campo<TabPage>(e, "tabPage3");
@@ -140,7 +140,7 @@ namespace FennoTra.Tests
                 AoAbrir<JetLojaDAL.Forms.BuscaClientes>(b => Escolher<Cliente>(b, c => c.Cpf_Cnpj == CpfPF));
                 Chamar(e, "txtDestCpfCnpj_KeyDown", new KeyEventArgs(Keys.F11));
                 Assert.Equal(CpfPF, d.CpfCnpj.Value);
-                Assert.Equal("B2 CLIENTE PF", d.NomeRazao.Value);
+                Assert.Equal("CLIENTE PF", d.NomeRazao.Value);
             }
         }
 
@@ -191,7 +191,7 @@ namespace FennoTra.Tests
                 var entrega = e.nfeAtual.Destinatario.LocalEntrega;
                 txt.Text = CnpjPJ;
                 Chamar(e, "txtEntregaCpfCnpj_Validated");
-                Assert.Equal("B2 CLIENTE PJ", entrega.NomeRazao.Value);
+                Assert.Equal("CLIENTE PJ", entrega.NomeRazao.Value);
                 Assert.Equal("AVENIDA RIO BRANCO", entrega.Logradouro.Value);
                 Assert.True(entrega.CEP.Habilitado);
 
@@ -200,7 +200,7 @@ namespace FennoTra.Tests
                 Assert.Equal("", entrega.NomeRazao.Value);
                 Assert.Equal("", entrega.Logradouro.Value);
                 Assert.False(entrega.CEP.Habilitado);
-                Assert.Equal("B2 CLIENTE PF", e.nfeAtual.Destinatario.NomeRazao.Value);
+                Assert.Equal("CLIENTE PF", e.nfeAtual.Destinatario.NomeRazao.Value);
                 Assert.Equal(CpfPF, e.nfeAtual.Destinatario.CpfCnpj.Value);
             }
         }
@@ -227,7 +227,7 @@ namespace FennoTra.Tests
                 });
                 Chamar(e, "txtTranspCpfCnpj_KeyDown", new KeyEventArgs(Keys.F11));
                 Assert.DoesNotContain(CnpjOutro, listados);
-                Assert.Equal(new[] { "B2 TRANSPORTADORA", "110042490114", "SP" }, new[] { t.Nome.Value, t.InscricaoEstadual.Value, t.UF.Value });
+                Assert.Equal(new[] { "TRANSPORTADORA", "110042490114", "SP" }, new[] { t.Nome.Value, t.InscricaoEstadual.Value, t.UF.Value });
 
                 t.Nome.Value = "";
                 t.Cnpj.Value = CnpjOutro;
@@ -294,7 +294,7 @@ namespace FennoTra.Tests
                 Assert.False(abriu);
 
                 var c = e.nfeAtual.Cobranca;
-                c.FaturaNumero.Value = "FAT-B2";
+                c.FaturaNumero.Value = "FAT";
                 c.FaturaValorOriginal.Value = 100.01m;
                 Assert.Equal(100.01m, c.FaturaValorLiquido.Value);
                 DateTime hoje = DateTime.Now.Date;

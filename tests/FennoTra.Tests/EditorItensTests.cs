@@ -21,12 +21,12 @@ namespace FennoTra.Tests
     /// <summary>
     /// The editor's items, fiscal operation, import, error list and save through the forms' own
     /// handlers, and the rules under them. Own rows: series 781, movements of 04/03/2002, product
-    /// B1781NOVO, operation "B1 781 …"; homologation is held off and put back in Dispose.
+    /// 781NOVO, operation "781 …"; homologation is held off and put back in Dispose.
     /// </summary>
     public class EditorItensTests : IDisposable
     {
         private const int Serie = 781;
-        private const string Cpf = "78100000000", CodNovo = "B1781NOVO", Operacao = "B1 781 VENDA INTERESTADUAL";
+        private const string Cpf = "78100000000", CodNovo = "781NOVO", Operacao = "781 VENDA INTERESTADUAL";
         private const string ChaveSat = "35020241827365000171590007810000781000000017";
         private static readonly DateTime Dia = new DateTime(2002, 3, 4, 10, 0, 0);
         private readonly List<string> mensagens = new List<string>();
@@ -45,14 +45,14 @@ namespace FennoTra.Tests
                 db.PedVend.RemoveRange(db.PedVend.Where(p => p.Data_Inicio == Dia));
                 db.Acertos.RemoveRange(db.Acertos.Where(a => a.Data == Dia));
                 db.Cliente.RemoveRange(db.Cliente.Where(c => c.Cpf_Cnpj == Cpf));
-                db.OperacoesFiscais.RemoveRange(db.OperacoesFiscais.Where(o => o.OperacaoFiscal.StartsWith("B1 781")));
+                db.OperacoesFiscais.RemoveRange(db.OperacoesFiscais.Where(o => o.OperacaoFiscal.StartsWith("781 ")));
                 var novo = db.M_Item.Include("Mercadoria").Where(i => i.codbar == CodNovo).ToList();
                 db.Mercadoria.RemoveRange(novo.Select(i => i.Mercadoria));
                 db.M_Item.RemoveRange(novo);
-                if (!db.EmissorFiscal.Any(e => e.id_emissor == "B1EC0781"))
-                    db.EmissorFiscal.Add(new EmissorFiscal { id_emissor = "B1EC0781", NumeroSeqDoECF = 7 });
+                if (!db.EmissorFiscal.Any(e => e.id_emissor == "ECF00781"))
+                    db.EmissorFiscal.Add(new EmissorFiscal { id_emissor = "ECF00781", NumeroSeqDoECF = 7 });
                 var op = new OperacoesFiscais { OperacaoFiscal = Operacao, Tipo = 1, Finalidade = 1, Destino = 2 };
-                op.OperacoesFiscaisGrupos.Add(Grupo(1, "6108", "20", 7, 10, "02", 1.1m, "02", 3.3m, "B1 781 INF"));
+                op.OperacoesFiscaisGrupos.Add(Grupo(1, "6108", "20", 7, 10, "02", 1.1m, "02", 3.3m, "781 INF"));
                 op.OperacoesFiscaisGrupos.Add(Grupo(2, "6404", "60", -1, -1, "", -1, "", -1, null));
                 db.OperacoesFiscais.Add(op);
                 db.SaveChanges();
@@ -78,7 +78,7 @@ namespace FennoTra.Tests
             var nfe = new ntNFe();
             nfe.Serie.Value = Serie;
             nfe.Destinatario.CpfCnpj.Value = Cpf;
-            nfe.Destinatario.NomeRazao.Value = "B1 781 CLIENTE";
+            nfe.Destinatario.NomeRazao.Value = "781 CLIENTE";
             nfe.Destinatario.Endereco.UF.Value = uf;
             return nfe;
         }
@@ -126,7 +126,7 @@ namespace FennoTra.Tests
             Assert.Contains("Deseja alterar os itens já lançados", mensagens);
             Assert.Equal(Operacao, nfe.NaturezaOperacao.Value);
             var c = caderno.Imposto;
-            Assert.Equal("6108 20 7 10 44.82 3.14 02 1.1 02 3.3 B1 781 INF", string.Format(CultureInfo.InvariantCulture, "{0} {1} {2:0.##} {3:0.##} {4:0.00} {5:0.00} {6} {7:0.##} {8} {9:0.##} {10}",
+            Assert.Equal("6108 20 7 10 44.82 3.14 02 1.1 02 3.3 781 INF", string.Format(CultureInfo.InvariantCulture, "{0} {1} {2:0.##} {3:0.##} {4:0.00} {5:0.00} {6} {7:0.##} {8} {9:0.##} {10}",
                 caderno.CFOP, c.Cst_Csons_ICMS.Value, c.IcmsNormal.AliquotaIcms.Value, c.IcmsNormal.PorcentagemReducaoBcIcms.Value, c.IcmsNormal.BcIcms.Value,
                 c.IcmsNormal.Icms.Value, c.Pis.Cst.Value, c.Pis.AliquotaPercentual.Value, c.Cofins.Cst.Value, c.Cofins.AliquotaPercentual.Value, caderno.InformacoesAdicionais));
             Assert.Equal("6404", refrigerante.CFOP);
@@ -153,7 +153,7 @@ namespace FennoTra.Tests
             using (var f = Produto(nfe, CodNovo))
             {
                 Assert.Contains("Código não cadastrado\nDeseja cadastrar essa mercadoria agora ?", mensagens);
-                f.item.Descricao = "B1 781 MARCADOR";
+                f.item.Descricao = "781 MARCADOR";
                 f.item.UnidadeComercial = "UN";
                 f.item.NCM = "96081000";
                 f.item.ValorComercial = 3m;
@@ -166,7 +166,7 @@ namespace FennoTra.Tests
             Assert.Equal(98.69m, nfe.Totais.TotalNota.Value);
             Assert.True(fdao.salvarNFeSQL(nfe));
             var novo = daoMercadorias.BuscaCodigoSQL(CodNovo, false);
-            Assert.Equal(new object[] { "B1 781 MARCADOR", 3m, "96081000" }, new object[] { novo.Mercadoria.descricao, novo.Mercadoria.venda, novo.Mercadoria.clas_fisc });
+            Assert.Equal(new object[] { "781 MARCADOR", 3m, "96081000" }, new object[] { novo.Mercadoria.descricao, novo.Mercadoria.venda, novo.Mercadoria.clas_fisc });
         }
 
         [Fact]
@@ -219,14 +219,14 @@ namespace FennoTra.Tests
             using (var db = new Entities())
             {
                 var pre = new Vendas { Modelo = "55", Serie = "781", Numero = -1, cod_sit = -1, dt_recebimento = Dia, DtRef = Dia, Emitente = 1, finNFe_B25 = 1, indPres_B25b = 1, idDest_B11a = 1, TotalLiquido = 49.80m, ind_frt = 9 };
-                pre.VendaCliente = new VendaCliente { cpf_cnpj = Cpf, nome_razao = "B1 781 PRE" };
+                pre.VendaCliente = new VendaCliente { cpf_cnpj = Cpf, nome_razao = "781 PRE" };
                 pre.VendaItens.Add(new VendaItens { seq_item = 1, codbar = "7896543200020", Descricao = "CADERNO", CFOP = "5102", cod_vendedor = 1, sigla_unid = "UN", quantidade = 2, ValorUnitario = 24.90m, SubTotal = 49.80m, decimal_unit = 2, ind_mov = true });
                 pre.VendaPag.Add(new VendaPag { CodForma = "01", TipoFormaPagamento = 1, Valor = 49.80m });
                 db.Vendas.Add(pre);
                 var sat = new SAT_Pedido { DT_DOC = Dia, COD_SIT = 0, NUM_CFE = "781001", CHV_SAT = "CFe" + ChaveSat, Total_Liquido = 5m };
                 sat.SAT_Item.Add(new SAT_Item { codbar = "7896543200013", cod_vendedor = 1, quantidade = 2, ValorUnitario = 2.50m });
                 db.SAT_Pedido.Add(sat);
-                var ecf = new PedVend { id_emissor = "B1EC0781", coo = 781, cro = 1, Data_Inicio = Dia, total_liquido = 8.99m, cancelado = "N" };
+                var ecf = new PedVend { id_emissor = "ECF00781", coo = 781, cro = 1, Data_Inicio = Dia, total_liquido = 8.99m, cancelado = "N" };
                 ecf.IteVend.Add(new IteVend { codbar = "7896543200037", cod_vendedor = 1, qtd = 1, valorunitario = 8.99m, cancelamento = "N" });
                 ecf.FrmVend.Add(new FrmVend { codforma = "01", descforma = "DINHEIRO", valor = 8.99m });
                 db.PedVend.Add(ecf);

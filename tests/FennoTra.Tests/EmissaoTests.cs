@@ -135,7 +135,7 @@ namespace FennoTra.Tests
         {
             int numero = Numero();
             var nfe = Nota(Serie, numero);
-            nfe.orc.OrcamentoAtivo = new JetLojaDAL.Orcamento.BaseOrcamento.dadosOrcamento { Codigo = "E20-" + numero };
+            nfe.orc.OrcamentoAtivo = new JetLojaDAL.Orcamento.BaseOrcamento.dadosOrcamento { Codigo = numero.ToString() };
             nfe.orc.EmitirOrcamento();
             resposta = m => true;
             // "Emitir" in the editor; with no DANFE the editor stays open, with Emitir off.

@@ -110,12 +110,12 @@ namespace FennoTra.Tests
         {
             using (var f = Principal())
             {
-                AoAbrir<EditorNFe>(e => { e.nfeAtual.Destinatario.NomeRazao.Value = "NOVA M2"; Chamar(e, "cmdSalvar_Click"); e.Close(); });
+                AoAbrir<EditorNFe>(e => { e.nfeAtual.Destinatario.NomeRazao.Value = "NOVA"; Chamar(e, "cmdSalvar_Click"); e.Close(); });
                 Chamar(f, "cmdNew_Click");
                 dao.pocoNFe linha = Assert.Single(Lista(f));
                 Assert.Equal(1, linha.Numero);
-                Assert.Equal("NOVA M2", linha.Destinatario);
-                Assert.Equal("NOVA M2", dao.BuscarNFe(linha.id).VendaCliente.nome_razao);
+                Assert.Equal("NOVA", linha.Destinatario);
+                Assert.Equal("NOVA", dao.BuscarNFe(linha.id).VendaCliente.nome_razao);
                 Assert.Empty(mensagens);
             }
         }
@@ -128,11 +128,11 @@ namespace FennoTra.Tests
             {
                 dao.pocoNFe linha = Lista(f).Single();
                 Selecionar(f, 1);
-                AoAbrir<EditorNFe>(e => { e.nfeAtual.Destinatario.NomeRazao.Value = "EDITADA M3"; Chamar(e, "cmdSalvar_Click"); e.Close(); });
+                AoAbrir<EditorNFe>(e => { e.nfeAtual.Destinatario.NomeRazao.Value = "EDITADA"; Chamar(e, "cmdSalvar_Click"); e.Close(); });
                 Chamar(f, "cmdEdit_Click");
                 Assert.Same(linha, Lista(f).Single());
-                Assert.Equal("EDITADA M3", linha.Destinatario);
-                Assert.Equal("EDITADA M3", dao.BuscarNFe(id).VendaCliente.nome_razao);
+                Assert.Equal("EDITADA", linha.Destinatario);
+                Assert.Equal("EDITADA", dao.BuscarNFe(id).VendaCliente.nome_razao);
                 Assert.Empty(mensagens);
             }
         }
@@ -143,7 +143,7 @@ namespace FennoTra.Tests
             int id = Nota("55", 1, 135, 2, 2);
             using (var db = new Entities())
             {
-                db.VendasCancelamento.Add(new VendasCancelamento { IdNotaCancelada = id, IdCancelamento = "ID110111", Justificativa = "teste M4", DataHora = DateTime.Now.AddDays(-1) });
+                db.VendasCancelamento.Add(new VendasCancelamento { IdNotaCancelada = id, IdCancelamento = "ID110111", Justificativa = "teste", DataHora = DateTime.Now.AddDays(-1) });
                 db.SaveChanges();
             }
             using (var f = Principal())
@@ -316,7 +316,7 @@ namespace FennoTra.Tests
         [InlineData(nfeAtendimento.Internet, true)]
         public void Intermediador_escolhido_no_editor_so_fora_do_presencial(nfeAtendimento atendimento, bool escolhe)
         {
-            var inter = JetLojaDAL.DAL.daoIntermediador.Salvar(null, "PRINCIPALTESTS E4", "11222333000181", "e4");
+            var inter = JetLojaDAL.DAL.daoIntermediador.Salvar(null, "PRINCIPALTESTS", "11222333000181", "principaltests");
             Nota("55", 1, 0, 1);
             using (var e = new EditorNFe())
             {
@@ -377,7 +377,7 @@ namespace FennoTra.Tests
                 var txt = Campo<ntText>(e, "txtEmitenteFantasia");
                 txt.Text = fantasia;
                 txt.DataBindings["Text"].WriteValue();
-                e.nfeAtual.Emitente.Endereco.Complemento.Value = "SALA E11";
+                e.nfeAtual.Emitente.Endereco.Complemento.Value = "SALA 101";
                 Chamar(e, "cmdSalvar_Click");
                 Assert.Empty(mensagens);
             }
@@ -386,7 +386,7 @@ namespace FennoTra.Tests
             {
                 e.Show();
                 Assert.Equal(fantasia, Campo<ntText>(e, "txtEmitenteFantasia").Text);
-                Assert.Equal("SALA E11", e.nfeAtual.Emitente.Endereco.Complemento.Value);
+                Assert.Equal("SALA 101", e.nfeAtual.Emitente.Endereco.Complemento.Value);
             }
         }
     }
