@@ -225,8 +225,7 @@ namespace FennoTra
                     // returns false without storing a key.
                     if (ntClass.Extensions.IntExtensions.InList(oRetorno.cStat, new int[] { 103, 104, 105 }))
                     {
-                        var txt = "Mensagem da SEFAZ: " + oRetorno.xMotivo + "\n\n";
-                        ntClass.Forms.Message_Box.Aviso(txt + "A Sefaz recebeu o XML, mas ainda não processou. \n Verifique mais tarde o status desta nota para saber se foi Autorizada ou Rejeitada", "Alerta");
+                        ntClass.Forms.Message_Box.Aviso("Mensagem da SEFAZ: " + oRetorno.xMotivo + "\n\nA Sefaz recebeu o XML, mas ainda não processou. \n Verifique mais tarde o status desta nota para saber se foi Autorizada ou Rejeitada", "Alerta");
                     }
                     else
                     {
@@ -378,9 +377,9 @@ namespace FennoTra
                                 string text = NtClass.Code.Util.StrExtract(cancelamento, "<dhEvento>", "</dhEvento>", 1, false, false);
                                 if (!string.IsNullOrWhiteSpace(text))
                                 {
-                                    DateTime temp;
-                                    if (DateTime.TryParseExact(text, "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out temp))
-                                        nfe.Cancelamento.DataHoraEmissaoCancelamento.Value = temp;
+                                    DateTime dhEvento;
+                                    if (DateTime.TryParseExact(text, "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out dhEvento))
+                                        nfe.Cancelamento.DataHoraEmissaoCancelamento.Value = dhEvento;
                                 }
                             }
                             // Late cancellations are stored under their plain code: 135 is
@@ -398,8 +397,8 @@ namespace FennoTra
                                 path += "\\";
                             path += nfe.ChaveAcesso.Value + "-procNFeConsulta.xml";
                             // FileMode.Create overwrites any earlier query file for the same key.
-                            using (StreamWriter text2 = new StreamWriter((Stream)File.Open(path, FileMode.Create)))
-                                text2.Write(consulta.Mensagem);
+                            using (StreamWriter writer = new StreamWriter(File.Open(path, FileMode.Create)))
+                                writer.Write(consulta.Mensagem);
                         }
 
                     }
@@ -670,8 +669,8 @@ namespace FennoTra
                 oNFe.SetIdKeySistema("VINCO_SYSTEM_KEY_NFE");
                 // Voiding always uses purpose 1 and note type 1, whatever the invoice's own values
                 // are.
-                oNFe.SetEnvironment((int)eAmbiente, 1, 1, 1);
-                oNFe.SetTipoNota(1);
+                oNFe.SetEnvironment((int)eAmbiente, 1, (int)nfeFinalidade.Normal, 1);
+                oNFe.SetTipoNota((int)nfeTipoDoc.Saída);
                 string sAno, sDia;
                 IRetornoInutilizar oRetorno;
                 IErroXSD[] oRetornoError;
