@@ -359,8 +359,9 @@ namespace FennoTra.Forms
                 // A code of 0 means no seller was picked.
                 if (form.codigo != 0)
                 {
+                    int codigo = form.codigo;
                     // Shown with at least two digits: code 5 becomes "05".
-                    txtCodVendedor.Text = form.codigo.ToString("00");
+                    txtCodVendedor.Text = codigo.ToString("00");
                     // Moving focus on fires Validated, which looks up the seller for this code.
                     SelectNextControl(txtCodVendedor, true, true, true, true);
                 }
