@@ -345,7 +345,9 @@ namespace FennoTra.Tests
         [Theory]
         [InlineData(2, 1, "Número de Nota e Série já existe")]
         [InlineData(3, 3, null)]
-        public void Numero_repetido_volta_ao_anterior_e_livre_salva(int digitado, int fica, string mensagem)
+        // Nothing typed: leaving Nome/Razão for Número makes Mono validate Número before its Enter.
+        [InlineData(null, 1, null)]
+        public void Numero_repetido_volta_ao_anterior_e_livre_salva(int? digitado, int fica, string mensagem)
         {
             int id = Nota("55", 1, 0, 1);
             Nota("55", 2, 0, 1);
@@ -354,10 +356,18 @@ namespace FennoTra.Tests
                 e.nfeAtual = FennoTra.Class.DAL.daoVendas.preencherNFe(dao.BuscarNFe(id));
                 e.Show();
                 var txt = Campo<ntMaskedTextBox>(e, "txtNumero");
-                txt.TextAnterior = "1";
-                txt.Text = digitado.ToString();
-                txt.DataBindings["Text"].WriteValue();
-                Chamar(e, "txtNumero_Validated");
+                if (digitado == null)
+                {
+                    Campo<Control>(e, "txtDestNomeRazao").Focus();
+                    txt.Focus();
+                }
+                else
+                {
+                    txt.TextAnterior = "1";
+                    txt.Text = digitado.ToString();
+                    txt.DataBindings["Text"].WriteValue();
+                    Chamar(e, "txtNumero_Validated");
+                }
                 Assert.Equal(mensagem, mensagens.SingleOrDefault());
                 Assert.Equal(fica.ToString(), txt.Text);
                 Assert.Equal(fica, e.nfeAtual.Numero.Value);

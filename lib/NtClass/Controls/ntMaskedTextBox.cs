@@ -52,10 +52,17 @@ namespace NtClass.Controls
             }
         }
 
+        private string textAnterior;
+
         /// <summary>
-        /// The text the box held before the current edit, taken when it gets focus.
+        /// The text the box held before the current edit, taken when it gets focus. A box never
+        /// entered counts as unchanged: Mono may validate a box before its Enter has run.
         /// </summary>
-        public string TextAnterior { get; set; }
+        public string TextAnterior
+        {
+            get { return textAnterior ?? Text; }
+            set { textAnterior = value; }
+        }
 
         protected override void OnEnter(EventArgs e)
         {
