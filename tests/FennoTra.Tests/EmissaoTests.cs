@@ -338,19 +338,35 @@ namespace FennoTra.Tests
         public void Clique_na_chave_copia_para_a_area_de_transferencia()
         {
             var nfe = Emitida(Numero());
-            using (var f = Editor(nfe.ID.Value))
+            string copiado = "";
+            bool avisoAberto = false, avisoFechado = false;
+            Func<bool> aviso = () => Application.OpenForms.Cast<Form>().Any(x => x.GetType().Name == "frmEspera" && x.Visible);
+            // Modal, as frmPrincipal opens it: the 5 s notice "Chave copiada" must still go.
+            using (var f = new EditorNFe { nfeAtual = Carregar(nfe.ID.Value) })
+            using (AoAbrir<EditorNFe>(e =>
             {
-                Chamar(f, "txtChaveNFe_Click");
+                // The focus on the editor, as the user's click gives it; under xvfb-run no window
+                // manager does, and Mono's X11 driver takes the active form from it.
+                var x11 = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11");
+                var foco = x11.GetMethod("XSetInputFocus", BindingFlags.NonPublic | BindingFlags.Static);
+                foco.Invoke(null, new[] { x11.GetField("DisplayHandle", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null), e.Handle, Enum.Parse(foco.GetParameters()[2].ParameterType, "Parent"), IntPtr.Zero });
+                Chamar(e, "txtChaveNFe_Click");
+                avisoAberto = aviso();
                 // X11's clipboard answers through the event loop: read it while the editor is open.
-                string copiado = "";
                 for (int i = 0; i < 20 && copiado != nfe.ChaveAcesso.Value; i++)
                 {
                     Application.DoEvents();
                     copiado = Clipboard.GetText();
                 }
-                f.Close();
-                Assert.Equal(nfe.ChaveAcesso.Value, copiado);
-            }
+                for (DateTime fim = DateTime.Now.AddSeconds(8); aviso() && DateTime.Now < fim; Thread.Sleep(50))
+                    Application.DoEvents();
+                avisoFechado = !aviso();
+                e.Close();
+            }))
+                f.ShowDialog();
+            Assert.Equal(nfe.ChaveAcesso.Value, copiado);
+            Assert.True(avisoAberto);
+            Assert.True(avisoFechado);
         }
 
         [Fact]

@@ -50,15 +50,16 @@ namespace ntClass.Forms
         }
 
         /// <summary>
-        /// The notice window, which closes itself the given seconds after it is shown.
+        /// The notice window, which closes itself the given seconds after it is shown. It is
+        /// disposed, not closed: Mono ignores Close on a form while another form is modal.
         /// </summary>
         private static Form CriarAviso(string msg, int seconds)
         {
             var janela = new frmEspera(msg, true);
             var relogio = new System.Windows.Forms.Timer { Interval = Math.Max(1, seconds) * 1000 };
-            relogio.Tick += (s, e) => janela.Close();
+            relogio.Tick += (s, e) => janela.Dispose();
             janela.Shown += (s, e) => relogio.Start();
-            janela.FormClosed += (s, e) => relogio.Dispose();
+            janela.Disposed += (s, e) => relogio.Dispose();
             return janela;
         }
 
