@@ -345,8 +345,9 @@ namespace FennoTra.Tests
         [Theory]
         [InlineData(2, 1, "Número de Nota e Série já existe")]
         [InlineData(3, 3, null)]
-        // Nothing typed: leaving Nome/Razão for Número makes Mono validate Número before its Enter.
-        [InlineData(null, 1, null)]
+        // Leaving Nome/Razão for Número makes Mono validate Número before its Enter: before any
+        // edit, and again after 3 is typed and saved.
+        [InlineData(null, 3, null)]
         public void Numero_repetido_volta_ao_anterior_e_livre_salva(int? digitado, int fica, string mensagem)
         {
             int id = Nota("55", 1, 0, 1);
@@ -358,7 +359,13 @@ namespace FennoTra.Tests
                 var txt = Campo<ntMaskedTextBox>(e, "txtNumero");
                 if (digitado == null)
                 {
-                    Campo<Control>(e, "txtDestNomeRazao").Focus();
+                    var nome = Campo<Control>(e, "txtDestNomeRazao");
+                    nome.Focus();
+                    txt.Focus();
+                    // Nome/Razão's handler has moved the focus on; Número is entered for the edit.
+                    txt.Focus();
+                    txt.Text = "3";
+                    nome.Focus();
                     txt.Focus();
                 }
                 else

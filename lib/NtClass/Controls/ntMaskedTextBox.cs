@@ -55,8 +55,9 @@ namespace NtClass.Controls
         private string textAnterior;
 
         /// <summary>
-        /// The text the box held before the current edit, taken when it gets focus. A box never
-        /// entered counts as unchanged: Mono may validate a box before its Enter has run.
+        /// The text the box held before the current edit, taken when it gets focus and again once
+        /// it is validated. Mono may validate a box before its Enter has run: a box never entered,
+        /// or not entered since it was validated, counts as unchanged.
         /// </summary>
         public string TextAnterior
         {
@@ -68,6 +69,12 @@ namespace NtClass.Controls
         {
             TextAnterior = Text;
             base.OnEnter(e);
+        }
+
+        protected override void OnValidated(EventArgs e)
+        {
+            base.OnValidated(e);
+            TextAnterior = Text;
         }
     }
 }
